@@ -1,0 +1,21 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Button_Down : MonoBehaviour
+{
+	public GameObject player;
+
+	void Start ()
+	{
+		player = GameObject.Find("Player");
+	}
+
+	void Update ()
+	{
+		if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
+		{
+			player.SendMessage("Turn_Right", SendMessageOptions.DontRequireReceiver);
+		}
+	}
+}

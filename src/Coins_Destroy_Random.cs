@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Coins_Destroy_Random : MonoBehaviour
+{
+	
+	public virtual void Start()
+	{
+		bool flag = true;
+		if (Controller.canPlay == flag && UnityEngine.Random.Range(1, 10) < 9)
+		{
+			UnityEngine.Object.Destroy(gameObject);
+		}
+	}
+	
+}

@@ -1,0 +1,7 @@
+/*
+ * An empty behaviour with no fields or callbacks.
+ */
+using UnityEngine;
+
+public class Controller_HighSpeed : MonoBehaviour {
+}

@@ -1,0 +1,116 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class GamePlay_SpeedUp : MonoBehaviour 
+{
+	public float native_width;
+	
+	
+	// Set this to the height you used when designing your GUI.
+	public float native_height;
+	
+	
+	// These setting will determine where the button is displayed.
+	public float xPositionPortrait;
+	
+	public float yPositionPortrait;
+	
+	public float xSizePortrait;
+	
+	public float ySizePortrait;
+	
+	public float xPositionLandScape;
+	
+	public float yPositionLandScape;
+	
+	public float xSizeLandScape;
+	
+	public float ySizeLandScape;
+	
+	public GUISkin guiSkin;
+	
+	public GUIStyle style_1;
+	
+	public int depth;
+	
+	public float start_x;
+	
+	public bool start;
+	
+	public GameObject go;
+	
+	public bool visible;
+	public GamePlay_SpeedUp()
+	{
+		native_width = 1920;
+		native_height = 1080;
+		xPositionPortrait = 1.0f;
+		yPositionPortrait = 1.0f;
+		xSizePortrait = 1.0f;
+		ySizePortrait = 1.0f;
+		xPositionLandScape = 1.0f;
+		yPositionLandScape = 1.0f;
+		xSizeLandScape = 1.0f;
+		ySizeLandScape = 1.0f;
+		depth = 1;
+		visible = true;
+	}
+	
+	public virtual IEnumerator Start()
+	{
+		Player_Handle.speed_top = (Player_Handle.speed_top + 2);
+		StartCoroutine(SpeedUp());
+		yield return new WaitForSeconds(2);
+		Destroy(gameObject);
+	}
+	
+	public virtual void OnGUI()
+	{
+		bool x = true;
+		GUI.depth = depth;
+		GUI.skin = guiSkin;
+		float h = Screen.width / native_width;
+		float v = Screen.height / native_height;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(h, v, 1));
+		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
+		{
+			if (visible == x)
+			{
+				if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1))
+				{
+				}
+			}
+		}
+		else
+		{
+			if (visible == x)
+			{
+				if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), string.Empty, style_1))
+				{
+				}
+			}
+		}
+	}
+	
+	public virtual IEnumerator SpeedUp()
+	{
+		bool h = true;
+		while (true)
+		{
+			yield return new WaitForSeconds(0.3f);
+			if (visible == h)
+			{
+				visible = false;
+			}
+			else
+			{
+				visible = true;
+			}
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Level_Selection_Button : MonoBehaviour 
+{
+	public virtual void Main()
+	{
+	}
+}

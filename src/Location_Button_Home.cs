@@ -1,0 +1,27 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Location_Button_Home : MonoBehaviour 
+{
+	public virtual void Update()
+	{
+		if (Input.GetMouseButtonUp(0))
+		{
+			if (guiTexture.HitTest(Input.mousePosition))
+			{
+				audio.Play();
+				Application.LoadLevel("MainMenu");
+			}
+		}
+	}
+	
+	public virtual void OnMouseDown()
+	{
+		audio.Play();
+		Application.LoadLevel("MainMenu");
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

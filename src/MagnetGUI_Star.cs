@@ -1,0 +1,13 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class MagnetGUI_Star : MonoBehaviour
+{
+// Start
+	public IEnumerator Start ()
+	{
+		yield return new WaitForSeconds (0.1f);
+		Destroy(this.gameObject);
+	}
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Moto_Plane : MonoBehaviour
+{
+	public bool moto = true;
+	
+	// Update
+	public void Update ()
+	{	
+		bool function = true;
+	
+		if(moto == function)
+		{
+			if(!Player_Handle.landed)
+			{
+				renderer.enabled = false;
+			}
+			
+			else
+			{
+				renderer.enabled = true;
+			}			
+		}
+		
+		else
+		{
+			if(!Player_Handle.landed)
+			{
+				renderer.enabled = true;
+			}
+			
+			else
+			{
+				renderer.enabled = false;
+			}
+		}
+	}
+}

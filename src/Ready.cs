@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Ready : MonoBehaviour {
+
+    public GameObject go;
+
+    void Start()
+    {
+    }
+
+    void Update ()
+    {
+	}
+
+}

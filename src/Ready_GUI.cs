@@ -1,0 +1,65 @@
+using UnityEngine;
+using System.Collections;
+
+public class Ready_GUI : MonoBehaviour {
+
+	public float native_width = 1920;
+	public float native_height = 1080;
+    public float xPositionPortrait = 1;
+    public float yPositionPortrait = 1;
+    public float xSizePortrait = 1;
+    public float ySizePortrait = 1;
+	public float xPositionLandScape = 1;
+    public float yPositionLandScape = 1;
+    public float xSizeLandScape = 1;
+    public float ySizeLandScape = 1;
+    public GUISkin guiSkin;
+    public GUIStyle style_1;
+    public int depth=1;
+    public string text;
+	public float start_x;
+	public float disabled_x = 3000;
+	public bool start;
+	
+	public GameObject go;
+	
+    public IEnumerator Start()
+    {
+        start_x = xPositionLandScape;
+		start = true;
+		
+		yield return new WaitForSeconds(2);
+		
+        Instantiate(go);
+		
+		Destroy(gameObject);
+    }
+
+    void OnGUI()
+    {
+        GUI.depth = depth;
+        GUI.skin = guiSkin;
+		
+		float widthRatio = Screen.width / native_width;
+		float heightRatio = Screen.height / native_height;
+		
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(widthRatio, heightRatio, 1));
+
+		
+		if(Screen.width==800 || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight)
+		{
+        	if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape),text, style_1))
+            	SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+		}
+		else
+		{
+        	if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait),text, style_1))
+            	SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+		}
+    }
+	
+	void Update ()
+    {
+    }
+    
+}

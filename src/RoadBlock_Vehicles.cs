@@ -1,0 +1,32 @@
+using UnityEngine;
+
+[System.Serializable]
+public class RoadBlock_Vehicles : MonoBehaviour
+{	
+	private float speed = 2;
+	private bool random = true;
+	
+	public void Start ()
+	{
+		bool function = true;
+		
+		if(random == function)
+		{
+			speed = Random.Range(2,6);
+		}
+	}
+	
+	public void Update ()
+	{		
+		bool function = true;
+		
+		if(Controller.canPlay == function)
+		{
+			float z_pos = transform.position.z - (speed * 1 * Time.deltaTime);
+			
+			Vector3 follow_player = transform.position;
+			follow_player.z = z_pos;
+			transform.position = follow_player;		
+		}
+	}	
+}

@@ -1,0 +1,68 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ScoreTable_Info_OverTakes : MonoBehaviour {
+
+	
+	public float native_width; 
+	public float native_height;
+	
+	public float xPositionPortrait;
+	public float yPositionPortrait;
+	
+	public float xSizePortrait;
+	public float ySizePortrait;
+	
+	public float xPositionLandScape;
+	public float yPositionLandScape;
+	
+	public float xSizeLandScape;
+	public float ySizeLandScape;
+	
+	public GUISkin guiSkin;
+	
+	public GUIStyle style_1;
+	public int depth;
+
+
+	public string text;
+
+	public ScoreTable_Info_OverTakes() {
+		this.native_width = (float)1920 ;
+		this.native_height = (float)1080 ;
+		this.xPositionPortrait = (float)1 ;
+		this.yPositionPortrait = (float)1 ;
+		this.xSizePortrait = (float)1 ;
+		this.ySizePortrait = (float)1 ;
+		this.xPositionLandScape = (float)1 ;
+		this.yPositionLandScape = (float)1 ;
+		this.xSizeLandScape = (float)1 ;
+		this.ySizeLandScape = (float)1 ;
+		this.depth = 1 ;
+	}
+	public virtual void  OnGUI (){
+
+		GUI.depth = depth;
+		GUI.skin = guiSkin;
+		
+		float rx = Screen.width / native_width;
+		float ry = Screen.height / native_height;
+		
+		GUI.matrix = Matrix4x4.TRS (new Vector3(0,0,0),Quaternion.identity, new Vector3(rx, ry, 1)); 
+		if(Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
+		{
+			if(GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1))
+				SendMessage("Button",SendMessageOptions.DontRequireReceiver);
+		}
+		else
+		{
+			if(GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1))
+				SendMessage("Button",SendMessageOptions.DontRequireReceiver);
+		}
+	}
+	public virtual void  Update (){
+		text = Controller.overtakes.ToString("F0");
+	}
+	public virtual void  Main (){
+	}
+}
