@@ -124,6 +124,18 @@ public virtual void SetInt ()
 
 }
 
+/// <summary>
+/// Clears every saved key and reads them again, as on a first run.
+/// </summary>
+public virtual void ResetInt ()
+{
+
+	//Clear the saved values and read them again
+	PlayerPrefs.DeleteAll();
+	GetInt();
+
+}
+
 public virtual void MusicOn ()
 {
 

@@ -37,7 +37,7 @@ public class GamePlayController : MonoBehaviour {
 		Controller.distance = 0;
 		Controller.highspeed = 0;
 		Controller.total = 0;
-		Controller.times = 1.0f;
+		Controller.times = 1;
 		Player_Handle.crashed = false;
 		ScoreTable_Stars.stars = 0;
 		
