@@ -42,9 +42,9 @@ public class Selection_Button_Right_Tee : MonoBehaviour
         GUI.matrix = Matrix4x4.TRS(new Vector3(0,0, 0), Quaternion.identity, new Vector3(rx, ry, 1));
 		
 		// LandScape
-		if (buttonActive == x)
+		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight )
 		{
-			if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight )
+			if (buttonActive == x)
 			{
 				if (GUI.Button (new Rect (xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),string.Empty, style_1 ))
 				{
@@ -53,7 +53,7 @@ public class Selection_Button_Right_Tee : MonoBehaviour
 			}
 		}	
 		// Portrait
-		else
+		else if (buttonActive == x)
 		{
 			if (GUI.Button (new Rect (xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait), string.Empty, style_1 ))
 			{

@@ -50,9 +50,9 @@ public class Selection_Tee_Button_BuyNow : MonoBehaviour
         GUI.matrix = Matrix4x4.TRS(new Vector3(0,0, 0), Quaternion.identity, new Vector3(rx, ry, 1));
 		
 		// LandScape
-		if (buttonActive == false)
+		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight )
 		{
-			if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight )
+			if (buttonActive == false)
 			{
 				if (GUI.Button (new Rect (xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape), string.Empty, style_1 ))
 				{
@@ -61,7 +61,7 @@ public class Selection_Tee_Button_BuyNow : MonoBehaviour
 			}
 		}	
 		// Portrait
-		else
+		else if (buttonActive == false)
 		{
 			if (GUI.Button (new Rect (xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait), string.Empty, style_1 ))
 			{
