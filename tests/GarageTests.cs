@@ -6,6 +6,7 @@ using Xunit;
 public class GarageTests : IDisposable
 {
 	public void Dispose() => Assert.Empty(Host.Errors);
+
 	static void Enter(string scene, Action build, Action saved = null)
 	{
 		Game.Reset((scene, build));

@@ -5,6 +5,7 @@ using Xunit;
 public class MenuTests : IDisposable
 {
 	public void Dispose() => Assert.Empty(Host.Errors);
+
 	static GameObject Btn(string name, float x, params Type[] scripts)
 	{
 		GameObject g = Game.Object(name, typeof(AudioSource), typeof(GUI_Texture_Slide));
