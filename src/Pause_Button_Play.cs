@@ -16,7 +16,12 @@ public class Pause_Button_Play : MonoBehaviour
 	void Update ()
     {		
 		if(Input.GetKeyUp(KeyCode.Escape))
+		{
+			AudioListener.volume = 1;
+			Controller.paused=false;
+			Time.timeScale = 1;
 			Application.LoadLevel("MainMenu");
+		}
     }
 	
 }
