@@ -11,7 +11,7 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public float pitch = 1, volume = 1;
-        public bool loop, mute;
+        public bool loop;
         public bool isPlaying { get; private set; }
         /// <summary>Every clip played, in order (a null clip for Play with none set).</summary>
         public List<AudioClip> played = new List<AudioClip>();
@@ -49,14 +49,11 @@ namespace UnityEngine
         {
             var a = (Animation)base.Copy();
             a.states = new Dictionary<string, AnimationState>();
-            a.history = new List<string>();
             a.playing = null;
             return a;
         }
-        public bool playAutomatically = true;
         /// <summary>The clip playing, null when stopped; "" for the default clip.</summary>
         public string playing;
-        public List<string> history = new List<string>();
         public bool isPlaying => playing != null;
         public AnimationState this[string clip]
         {
@@ -72,7 +69,6 @@ namespace UnityEngine
             if (playing != null) this[playing].enabled = false;
             playing = clip;
             this[clip].enabled = true;
-            history.Add(clip);
             return true;
         }
         public void Stop()
@@ -80,8 +76,6 @@ namespace UnityEngine
             if (playing != null) this[playing].enabled = false;
             playing = null;
         }
-        public void Stop(string clip) { if (playing == clip) Stop(); }
-        public bool IsPlaying(string clip) => playing == clip;
     }
 
     public class Texture : Object { }
@@ -98,7 +92,6 @@ namespace UnityEngine
         public bool enabled = true;
         Material _material;
         public Material material { get => _material ??= new Material(); set => _material = value; }
-        public Material sharedMaterial { get => material; set => material = value; }
         internal override Component Copy()
         {
             var r = (Renderer)base.Copy();
@@ -110,8 +103,6 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public static Camera main => GameObject.FindWithTag("MainCamera")?.GetComponent<Camera>();
-        public float fieldOfView = 60;
     }
 
     public class GUIElement : Behaviour { }
@@ -138,9 +129,6 @@ namespace UnityEngine
     public class Rigidbody : Component
     {
         public Vector3 velocity;
-        public bool isKinematic, useGravity = true;
-        public float mass = 1;
-        public void AddForce(Vector3 force) => velocity += force / mass;
     }
 
     public class Collider : Component
@@ -192,8 +180,6 @@ namespace UnityEngine
     public class BoxCollider : Collider { }
     public class WheelCollider : Collider
     {
-        public float radius = 0.5f, motorTorque, brakeTorque, steerAngle;
-        public bool isGrounded;
     }
 
     public static class Physics
@@ -208,7 +194,5 @@ namespace UnityEngine
                 if (c.Raycast(ray, out RaycastHit h, distance) && (!found || h.distance < hit.distance)) { hit = h; found = true; }
             return found;
         }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float distance) => Raycast(origin, direction, out _, distance);
-        public static bool Raycast(Ray ray, out RaycastHit hit, float distance) => Raycast(ray.origin, ray.direction, out hit, distance);
     }
 }

@@ -12,8 +12,6 @@ namespace UnityEngine
         public static float timeScale = 1;
         public static float deltaTime { get; internal set; }
         public static float time { get; internal set; }
-        public static float fixedDeltaTime = 0.02f;
-        public static float realtimeSinceStartup { get; internal set; }
         public static int frameCount { get; internal set; }
     }
 
@@ -32,12 +30,10 @@ namespace UnityEngine
         public static void LoadLevel(string name) => Host.RequestLoad(Host.Scenes.IndexOf(name));
         public static void LoadLevel(int index) => Host.RequestLoad(index);
         public static void OpenURL(string url) => Host.OpenedUrls.Add(url);
-        public static void Quit() => Host.QuitRequested = true;
     }
 
     public struct Touch
     {
-        public int fingerId;
         public Vector2 position, deltaPosition;
         public TouchPhase phase;
     }
@@ -56,10 +52,8 @@ namespace UnityEngine
         public static float GetAxis(string name) => axes.TryGetValue(name, out float v) ? v : 0;
         public static bool GetKeyDown(KeyCode key) => down.Contains(key);
         public static bool GetKeyUp(KeyCode key) => up.Contains(key);
-        public static bool GetKey(KeyCode key) => down.Contains(key);
         public static bool GetKeyDown(string name) => GetKeyDown(Code(name));
         public static bool GetKeyUp(string name) => GetKeyUp(Code(name));
-        public static bool GetKey(string name) => GetKey(Code(name));
         public static bool GetMouseButton(int button) => button == 0 && mouseHeld;
         public static bool GetMouseButtonDown(int button) => button == 0 && mouseDown;
         public static bool GetMouseButtonUp(int button) => button == 0 && mouseUp;
@@ -86,7 +80,6 @@ namespace UnityEngine
         public static void SetFloat(string key, float value) => values[key] = value;
         public static void SetString(string key, string value) => values[key] = value;
         public static bool HasKey(string key) => values.ContainsKey(key);
-        public static void DeleteKey(string key) => values.Remove(key);
         public static void DeleteAll() => values.Clear();
         public static void Save() { }
     }
@@ -103,21 +96,13 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) => Console.WriteLine(message);
-        public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
         public static void LogError(object message) => Console.WriteLine("Error: " + message);
         public static void DrawRay(Vector3 start, Vector3 dir) { }
         public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
-        public static void DrawLine(Vector3 start, Vector3 end) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
     }
 
     public class GUIStyle { }
     public class GUISkin : Object { }
-    public class GUIContent
-    {
-        public string text;
-        public GUIContent(string text) { this.text = text; }
-    }
 
     public static class GUI
     {
@@ -126,27 +111,16 @@ namespace UnityEngine
         public static Matrix4x4 matrix = Matrix4x4.identity;
         public static Color color = Color.white;
 
-        public static bool Button(Rect r, string text) => Host.Control("Button", r, text);
         public static bool Button(Rect r, string text, GUIStyle style) => Host.Control("Button", r, text);
-        public static bool Button(Rect r, Texture image) => Host.Control("Button", r, "");
-        public static bool Button(Rect r, Texture image, GUIStyle style) => Host.Control("Button", r, "");
-        public static bool RepeatButton(Rect r, string text) => Host.Control("RepeatButton", r, text);
         public static bool RepeatButton(Rect r, string text, GUIStyle style) => Host.Control("RepeatButton", r, text);
-        public static void Box(Rect r, string text) => Host.Control("Box", r, text);
         public static void Box(Rect r, string text, GUIStyle style) => Host.Control("Box", r, text);
-        public static void Box(Rect r, Texture image, GUIStyle style) => Host.Control("Box", r, "");
-        public static void Label(Rect r, string text) => Host.Control("Label", r, text);
-        public static void Label(Rect r, string text, GUIStyle style) => Host.Control("Label", r, text);
-        public static void DrawTexture(Rect r, Texture image) => Host.Control("Texture", r, "");
     }
 
-    public class YieldInstruction { }
-    public class WaitForSeconds : YieldInstruction
+    public class WaitForSeconds
     {
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
-    public class WaitForEndOfFrame : YieldInstruction { }
 
     [AttributeUsage(AttributeTargets.Class)]
     public class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }

@@ -45,7 +45,6 @@ namespace UnityEngine
         public static readonly List<string> OpenedUrls = new List<string>();
         /// <summary>Exceptions thrown by scripts; the engine logs them and goes on.</summary>
         public static readonly List<Exception> Errors = new List<Exception>();
-        public static bool QuitRequested;
 
         /// <summary>An empty world: no objects or prefabs, time 0, no input, a 1920x1080 landscape
         /// screen, no level, empty PlayerPrefs, and the game's static fields back to their first values.</summary>
@@ -54,8 +53,8 @@ namespace UnityEngine
             foreach (var g in objects) g.destroyed = true;
             objects.Clear(); running.Clear(); doomed.Clear(); touching.Clear(); pendingKeys.Clear();
             Drawn = new List<DrawnControl>(); OpenedUrls.Clear(); Errors.Clear(); Scenes = new SceneList();
-            clock = 0; frame = 0; pendingLoad = -1; press = releaseAfterPress = release = QuitRequested = false;
-            Time.timeScale = 1; Time.time = 0; Time.deltaTime = 0; Time.frameCount = 0; Time.realtimeSinceStartup = 0;
+            clock = 0; frame = 0; pendingLoad = -1; press = releaseAfterPress = release = false;
+            Time.timeScale = 1; Time.time = 0; Time.deltaTime = 0; Time.frameCount = 0;
             Input.down.Clear(); Input.up.Clear(); Input.axes.Clear();
             Input.mouseHeld = Input.mouseDown = Input.mouseUp = false;
             Input.mousePosition = Vector3.zero; Input.acceleration = Vector3.zero; Input.touches = new Touch[0];
@@ -97,19 +96,19 @@ namespace UnityEngine
 
         public static IEnumerable<GameObject> SceneObjects() => objects.Where(g => !g.asset && !g.destroyed).ToArray();
         internal static IEnumerable<Collider> Colliders() =>
-            SceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Collider>()).Where(c => c.enabled);
+            SceneObjects().SelectMany(g => g.GetComponents<Collider>()).Where(c => c.enabled);
         static IEnumerable<MonoBehaviour> Behaviours() =>
-            SceneObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<MonoBehaviour>()).ToArray();
+            SceneObjects().SelectMany(g => g.GetComponents<MonoBehaviour>()).ToArray();
 
         internal static GameObject Find(string path)
         {
             string[] parts = path.Trim('/').Split('/');
             foreach (GameObject g in SceneObjects())
             {
-                if (g.name != parts[0] || !g.activeInHierarchy || (parts.Length > 1 && g.transform.parent != null)) continue;
+                if (g.name != parts[0] || (parts.Length > 1 && g.transform.parent != null)) continue;
                 Transform t = g.transform;
                 for (int i = 1; i < parts.Length && t != null; i++) t = t.Find(parts[i]);
-                if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
+                if (t != null) return t.gameObject;
             }
             return null;
         }
@@ -130,7 +129,6 @@ namespace UnityEngine
         static GameObject Clone(GameObject source, Transform parent, Dictionary<Object, Object> map)
         {
             var g = new GameObject(source.name) { tag = source.tag, layer = source.layer };
-            g.SetActive(source.activeSelf);
             map[source] = g;
             Transform st = source.transform, gt = g.transform;
             gt.localPosition = st.localPosition; gt.localRotation = st.localRotation; gt.localScale = st.localScale;
@@ -256,7 +254,6 @@ namespace UnityEngine
             Time.deltaTime = 1f / 60 * Time.timeScale;
             clock += Time.deltaTime;
             Time.time = (float)clock;
-            Time.realtimeSinceStartup += 1f / 60;
 
             Input.up.Clear(); Input.up.UnionWith(Input.down);
             Input.down.Clear(); Input.down.UnionWith(pendingKeys); pendingKeys.Clear();
@@ -272,7 +269,7 @@ namespace UnityEngine
                 if (!b.started && b.enabled && !b.destroyed) { b.started = true; Send(b, "Start"); }
             if (Input.mouseDown)
                 foreach (GameObject g in SceneObjects())
-                    if (g.activeInHierarchy && g.guiTexture && g.guiTexture.HitTest(Input.mousePosition))
+                    if (g.guiTexture && g.guiTexture.HitTest(Input.mousePosition))
                         foreach (var b in g.GetComponents<MonoBehaviour>()) Send(b, "OnMouseDown");
             foreach (MonoBehaviour b in Behaviours()) if (b.started && b.enabled && !b.destroyed) Send(b, "Update");
             foreach (Coroutine c in running.ToArray())
@@ -338,7 +335,7 @@ namespace UnityEngine
 
         static void Deliver(GameObject g, string message, Collider other)
         {
-            if (g.destroyed || !g.activeInHierarchy) return;
+            if (g.destroyed) return;
             foreach (MonoBehaviour b in g.GetComponents<MonoBehaviour>())
                 try { if (!b.destroyed) b.Call(message, other, true); }
                 catch (Exception e) { Report(e); }

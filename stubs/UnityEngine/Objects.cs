@@ -37,7 +37,6 @@ namespace UnityEngine
         }
         public static void Destroy(Object obj) => Destroy(obj, 0);
         public static void Destroy(Object obj, float t) { if (obj) Host.ScheduleDestroy(obj, t); }
-        public static void DestroyImmediate(Object obj) { if (obj) Host.DestroyNow(obj); }
         public static void DontDestroyOnLoad(Object target)
         {
             GameObject g = target as GameObject ?? (target as Component)?.gameObject;
@@ -51,7 +50,6 @@ namespace UnityEngine
         internal bool asset, keep;
         public string tag = "Untagged";
         public int layer;
-        bool _active = true;
 
         public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { }
@@ -65,10 +63,6 @@ namespace UnityEngine
 
         public Transform transform => (Transform)components[0];
         public GameObject gameObject => this;
-        public bool activeSelf => _active;
-        public bool activeInHierarchy => _active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-        public bool active { get => activeInHierarchy; set => _active = value; }
-        public void SetActive(bool value) => _active = value;
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public Component AddComponent(Type type)
@@ -83,7 +77,6 @@ namespace UnityEngine
         public T[] GetComponents<T>() where T : Component => components.Where(c => !c.destroyed).OfType<T>().ToArray();
 
         public static GameObject Find(string name) => Host.Find(name);
-        public static GameObject FindWithTag(string tag) => Host.SceneObjects().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
 
         public void SendMessage(string methodName) => SendMessage(methodName, null, SendMessageOptions.RequireReceiver, false);
         public void SendMessage(string methodName, SendMessageOptions options) => SendMessage(methodName, null, options, false);
@@ -168,7 +161,6 @@ namespace UnityEngine
             Call(methodName, null, false);
             return null;
         }
-        public void StopAllCoroutines() { foreach (var c in coroutines) c.done = true; coroutines.Clear(); }
 
         internal MethodInfo Find(string methodName, bool hasValue)
         {
@@ -237,7 +229,6 @@ namespace UnityEngine
             set => localRotation = _parent == null ? value : Quaternion.Inverse(_parent.rotation) * value;
         }
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-        public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
         public Vector3 forward => rotation * Vector3.forward;
         public Vector3 up => rotation * Vector3.up;
         public Vector3 right => rotation * Vector3.right;
@@ -259,8 +250,6 @@ namespace UnityEngine
         }
         public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
         public void Rotate(float x, float y, float z, Space space) => Rotate(new Vector3(x, y, z), space);
-        public void Translate(Vector3 d) => position += rotation * d;
-        public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
         public void LookAt(Transform target) => LookAt(target.position);
         public void LookAt(Vector3 point)
         {
