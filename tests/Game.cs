@@ -40,4 +40,26 @@ public static class Game
 		Host.Step();
 		return g.GetComponent<Controller>();
 	}
+
+	/// <summary>The level's player at (1, 0, 0) in play: bikes 1 and 2 (bike n placed at height n),
+	/// the shadow, and the effect prefabs.</summary>
+	public static Player_Handle Rider()
+	{
+		Object("player_shadow", typeof(MeshRenderer), typeof(Animation));
+		GameObject p = Object("Player", typeof(AudioSource), typeof(Rigidbody), typeof(BoxCollider), typeof(Player_Handle));
+		p.tag = "Player";
+		p.transform.position = new Vector3(1, 0, 0);
+		var h = p.GetComponent<Player_Handle>();
+		h.player = new GameObject[3];
+		for (int i = 1; i < 3; i++)
+		{
+			h.player[i] = Prefab("Bike", typeof(Animation));
+			h.player[i].transform.position = new Vector3(0, i, 0);
+		}
+		h.effect_powerup = h.effect_monsterkill = h.score_message_small = Prefab("Effect");
+		h.effect_crash = Prefab("Crash");
+		Host.Step();
+		global::Controller.canPlay = true;
+		return h;
+	}
 }

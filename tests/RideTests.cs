@@ -4,26 +4,6 @@ using Xunit;
 
 public class RideTests
 {
-	// The level's player: bikes 1 and 2 as prefabs (bike n placed at height n), the shadow, effects.
-	static Player_Handle Rider()
-	{
-		Game.Object("player_shadow", typeof(MeshRenderer), typeof(Animation));
-		GameObject p = Game.Object("Player", typeof(AudioSource), typeof(Rigidbody), typeof(BoxCollider), typeof(Player_Handle));
-		p.tag = "Player";
-		p.transform.position = new Vector3(1, 0, 0);
-		var h = p.GetComponent<Player_Handle>();
-		h.player = new GameObject[3];
-		for (int i = 1; i < 3; i++)
-		{
-			h.player[i] = Game.Prefab("Bike", typeof(Animation));
-			h.player[i].transform.position = new Vector3(0, i, 0);
-		}
-		h.effect_powerup = h.effect_crash = h.score_message_small = Game.Prefab("Effect");
-		Host.Step();
-		Controller.canPlay = true;
-		return h;
-	}
-
 	static GameObject Pad<T>(float x) where T : Component
 	{
 		GameObject g = Game.Object(typeof(T).Name, typeof(GUITexture), typeof(T));
@@ -89,7 +69,7 @@ public class RideTests
 	{
 		Game.Reset();
 		Player_Selection_Holder.player = 2;
-		Player_Handle h = Rider();
+		Player_Handle h = Game.Rider();
 		Pad<Button_Up>(0.1f);
 		Pad<Button_Down>(0.3f);
 		Pad<Button_Jump>(0.5f);
@@ -134,7 +114,7 @@ public class RideTests
 	public void J20_Turbo_and_multiplier()
 	{
 		Game.Reset();
-		Rider();
+		Game.Rider();
 		Game.Add<Button_Accelerate>("Button_Accelerate");
 		Game.Add<Times_Controller>("Times_Controller").gui_star = Game.Prefab("Star");
 		Host.Hold(new Vector2(5, 5));
@@ -198,7 +178,7 @@ public class RideTests
 	public void Keys_swipes_and_mouse_steer_only_with_acceleration_off()
 	{
 		Game.Reset();
-		Player_Handle h = Rider();
+		Player_Handle h = Game.Rider();
 		Host.Key(KeyCode.LeftArrow);
 		Host.Step();
 		Assert.Equal(2, Player_Handle.position);
@@ -233,7 +213,7 @@ public class RideTests
 	public void Moves_wait_for_the_ground_and_stop_after_a_crash()
 	{
 		Game.Reset();
-		Player_Handle h = Rider();
+		Player_Handle h = Game.Rider();
 		h.SendMessage("Jump");
 		h.rigidbody.velocity = Vector3.zero;
 		h.SendMessage("Jump");

@@ -6,22 +6,6 @@ using Random = UnityEngine.Random;
 
 public class TrafficTests
 {
-	// The level's player at (1, 0, 0) in play, with its bike, shadow and effect prefabs.
-	static Player_Handle Rider()
-	{
-		Game.Object("player_shadow", typeof(MeshRenderer), typeof(Animation));
-		GameObject p = Game.Object("Player", typeof(AudioSource), typeof(Rigidbody), typeof(BoxCollider), typeof(Player_Handle));
-		p.tag = "Player";
-		p.transform.position = new Vector3(1, 0, 0);
-		var h = p.GetComponent<Player_Handle>();
-		h.player = new[] { null, Game.Prefab("Bike", typeof(Animation)) };
-		h.effect_powerup = h.effect_monsterkill = h.score_message_small = Game.Prefab("Effect");
-		h.effect_crash = Game.Prefab("Crash");
-		Host.Step();
-		Controller.canPlay = true;
-		return h;
-	}
-
 	static GameObject Box(string name, Vector3 at, params Type[] components)
 	{
 		GameObject g = Game.Object(name, components.Prepend(typeof(BoxCollider)).ToArray());
@@ -64,7 +48,7 @@ public class TrafficTests
 	{
 		Game.Reset();
 		Random.seed = 4;
-		Player_Handle h = Rider();
+		Player_Handle h = Game.Rider();
 		var holder = Game.Add<Vehicles_Emitter_Holder>("Vehicles_Emitter_Holder");
 		holder.time = 5;
 		holder.vehicles = new[] { Game.Prefab("Traffic", typeof(AudioSource), typeof(Vehicles)) };
@@ -108,7 +92,7 @@ public class TrafficTests
 	{
 		Game.Reset();
 		Random.seed = 1;
-		Player_Handle h = Rider();
+		Player_Handle h = Game.Rider();
 		Controller.times = 2;
 		var holder = Game.Add<Coins_Emitter_Holder>("Coins_Emitter_Holder");
 		GameObject coin = Game.Prefab("Coin", typeof(BoxCollider), typeof(AudioSource), typeof(Coins_Trigger));
@@ -153,7 +137,7 @@ public class TrafficTests
 	public void J24_Overtakes()
 	{
 		Game.Reset();
-		Player_Handle h = Rider();
+		Player_Handle h = Game.Rider();
 		Controller.times = 3;
 		GameObject car = Trigger<Surpass_Collision_Detector>(2);
 		car.GetComponent<Surpass_Collision_Detector>().score_message_small = Game.Prefab("Message");
@@ -175,7 +159,7 @@ public class TrafficTests
 	public void J25_Power_ups()
 	{
 		Game.Reset();
-		Player_Handle h = Rider();
+		Player_Handle h = Game.Rider();
 		GameObject mesh = Game.Object("Shield", typeof(MeshRenderer), typeof(PowerUp_Shield));
 		Game.Add<GamePlay_Info_Diamond_Red>("GamePlay_Diamond_Red");
 		Game.Add<GamePlay_Info_Diamond_Yellow>("GamePlay_Diamon_Yellow");
@@ -250,7 +234,7 @@ public class TrafficTests
 	{
 		Game.Reset();
 		Random.seed = 2;
-		Rider();
+		Game.Rider();
 		Player_Handle.speed_actual = 31;
 		GameObject thing = Game.Prefab("Thing");
 		var kinds = Enumerable.Range(0, 5).Select(i => Game.Prefab("Kind")).ToArray();
@@ -289,7 +273,7 @@ public class TrafficTests
 	public void J26_Crash()
 	{
 		Game.Reset();
-		Player_Handle h = Rider();
+		Player_Handle h = Game.Rider();
 		h.audio_crash_01 = new AudioClip();
 		h.audio_crash_02 = new AudioClip();
 		h.scoretable_restart = Game.Prefab("Restart");
@@ -324,7 +308,7 @@ public class TrafficTests
 	public void Obstacles_spare_a_flying_rider_a_rider_in_the_air_and_a_crouching_one()
 	{
 		Game.Reset();
-		Player_Handle h = Rider();
+		Player_Handle h = Game.Rider();
 		Player_Handle.flight = true;
 		Trigger<Collision>(h.transform.position.z);
 		Trigger<Collision_Down>(h.transform.position.z);
@@ -356,7 +340,7 @@ public class TrafficTests
 	public void Player_messages_count_only_in_play()
 	{
 		Game.Reset();
-		Player_Handle h = Rider();
+		Player_Handle h = Game.Rider();
 		string[] messages = { "Score_S", "Times", "Lives", "Health", "MonsterKill", "PowerUp", "Surpass" };
 		Player_Handle.health = 4;
 		foreach (bool playing in new[] { false, true })
@@ -386,7 +370,7 @@ public class TrafficTests
 	public void Out_of_play_coins_stay_and_nothing_scores()
 	{
 		Game.Reset();
-		Rider();
+		Game.Rider();
 		Controller.canPlay = false;
 		Random.seed = 1;
 		GameObject coin = Trigger<Coins_Trigger>(0);
@@ -406,7 +390,7 @@ public class TrafficTests
 	public void Spawning_holds_back_while_crashed_or_flying()
 	{
 		Game.Reset();
-		Player_Handle h = Rider();
+		Player_Handle h = Game.Rider();
 		var cars = Game.Add<Vehicles_Emitter_Holder>("Vehicles_Emitter_Holder");
 		cars.vehicles = cars.powerup = new[] { Game.Prefab("Car") };
 		var coins = Game.Add<Coins_Emitter_Holder>("Coins_Emitter_Holder");
@@ -446,7 +430,7 @@ public class TrafficTests
 	{
 		Game.Reset();
 		Random.seed = 2;
-		Rider();
+		Game.Rider();
 		GameObject slow = Car(new Vector3(0.5f, 0, 5));
 		Transform ray = Game.Object("Ray", typeof(RayCast)).transform;
 		ray.position = slow.transform.position;
