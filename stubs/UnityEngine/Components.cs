@@ -10,7 +10,7 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public float pitch = 1, volume = 1;
+        public float pitch = 1;
         public bool loop;
         public bool isPlaying { get; private set; }
         /// <summary>Every clip played, in order (a null clip for Play with none set).</summary>
@@ -26,7 +26,6 @@ namespace UnityEngine
         public void Stop() => isPlaying = false;
         public void Pause() => isPlaying = false;
         public void PlayOneShot(AudioClip c) => played.Add(c);
-        public void PlayOneShot(AudioClip c, float volumeScale) => played.Add(c);
     }
 
     public static class AudioListener
@@ -39,7 +38,6 @@ namespace UnityEngine
     {
         public string name;
         public bool enabled;
-        public float speed = 1, time;
     }
 
     public class Animation : Behaviour

@@ -53,7 +53,6 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode key) => down.Contains(key);
         public static bool GetKeyUp(KeyCode key) => up.Contains(key);
         public static bool GetKeyDown(string name) => GetKeyDown(Code(name));
-        public static bool GetKeyUp(string name) => GetKeyUp(Code(name));
         public static bool GetMouseButton(int button) => button == 0 && mouseHeld;
         public static bool GetMouseButtonDown(int button) => button == 0 && mouseDown;
         public static bool GetMouseButtonUp(int button) => button == 0 && mouseUp;
@@ -97,7 +96,6 @@ namespace UnityEngine
     {
         public static void Log(object message) => Console.WriteLine(message);
         public static void LogError(object message) => Console.WriteLine("Error: " + message);
-        public static void DrawRay(Vector3 start, Vector3 dir) { }
         public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
     }
 
@@ -124,12 +122,6 @@ namespace UnityEngine
 
     [AttributeUsage(AttributeTargets.Class)]
     public class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-    public class RequireComponent : Attribute { public RequireComponent(Type type) { } }
-    [AttributeUsage(AttributeTargets.Field)]
-    public class SerializeField : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)]
-    public class HideInInspector : Attribute { }
 
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
     public enum Space { World, Self }

@@ -27,14 +27,6 @@ namespace UnityEngine
         public override string ToString() => name;
 
         public static Object Instantiate(Object original) => Host.Copy(original);
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            Object copy = Host.Copy(original);
-            Transform t = copy is GameObject g ? g.transform : ((Component)copy).transform;
-            t.position = position;
-            t.rotation = rotation;
-            return copy;
-        }
         public static void Destroy(Object obj) => Destroy(obj, 0);
         public static void Destroy(Object obj, float t) { if (obj) Host.ScheduleDestroy(obj, t); }
         public static void DontDestroyOnLoad(Object target)
@@ -51,7 +43,6 @@ namespace UnityEngine
         public string tag = "Untagged";
         public int layer;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { }
         internal GameObject(string name, bool asset)
         {
@@ -113,8 +104,6 @@ namespace UnityEngine
         public T[] GetComponents<T>() where T : Component => gameObject.GetComponents<T>();
         public void SendMessage(string methodName) => gameObject.SendMessage(methodName);
         public void SendMessage(string methodName, SendMessageOptions options) => gameObject.SendMessage(methodName, options);
-        public void SendMessage(string methodName, object value) => gameObject.SendMessage(methodName, value);
-        public void SendMessage(string methodName, object value, SendMessageOptions options) => gameObject.SendMessage(methodName, value, options);
 
         public AudioSource audio => gameObject.audio;
         public Rigidbody rigidbody => gameObject.rigidbody;
@@ -156,11 +145,6 @@ namespace UnityEngine
         public static void print(object message) => Debug.Log(message);
         public Coroutine StartCoroutine(IEnumerator routine) => Host.StartCoroutine(this, routine);
         public Coroutine StartCoroutine_Auto(IEnumerator routine) => StartCoroutine(routine);
-        public Coroutine StartCoroutine(string methodName)
-        {
-            Call(methodName, null, false);
-            return null;
-        }
 
         internal MethodInfo Find(string methodName, bool hasValue)
         {
