@@ -303,10 +303,10 @@ namespace UnityEngine
             }
         }
 
-        static void Send(MonoBehaviour b, string message)
+        static void Send(MonoBehaviour b, string message, Collider other = null)
         {
             if (b.destroyed) return;
-            try { b.Call(message, null, false); }
+            try { b.Call(message, other, other != null); }
             catch (Exception e) { Report(e); }
         }
 
@@ -336,9 +336,7 @@ namespace UnityEngine
         static void Deliver(GameObject g, string message, Collider other)
         {
             if (g.destroyed) return;
-            foreach (MonoBehaviour b in g.GetComponents<MonoBehaviour>())
-                try { if (!b.destroyed) b.Call(message, other, true); }
-                catch (Exception e) { Report(e); }
+            foreach (MonoBehaviour b in g.GetComponents<MonoBehaviour>()) Send(b, message, other);
         }
     }
 }
