@@ -125,7 +125,7 @@ public virtual void SetInt ()
 }
 
 /// <summary>
-/// Clears every saved key and reads them again, as on a first run.
+/// Clears every saved key, reads them again and applies the music, as on a first run.
 /// </summary>
 public virtual void ResetInt ()
 {
@@ -133,6 +133,8 @@ public virtual void ResetInt ()
 	//Clear the saved values and read them again
 	PlayerPrefs.DeleteAll();
 	GetInt();
+	if(music==0){MusicOn();}
+	else{MusicOff();}
 
 }
 

@@ -130,7 +130,9 @@ public class MenuTests : IDisposable
 		Game.Reset();
 		PlayerPrefs.SetInt("TotalAmount", 500);
 		PlayerPrefs.SetInt("Record", 900);
-		Game.Controller();
+		PlayerPrefs.SetInt("Music", 1);
+		AudioSource music = Game.Controller().GetComponent<AudioSource>();
+		Assert.False(music.isPlaying);
 		GameObject reset = Btn("Reset", 10, typeof(Config_Button_Reset));
 		Host.Run(0.6f);
 		Click(reset);
@@ -138,6 +140,8 @@ public class MenuTests : IDisposable
 		Assert.Equal(0, PlayerPrefs.GetInt("Record"));
 		Assert.Equal(0f, Controller.totalAmount);
 		Assert.Equal(0, Controller.record);
+		Assert.Equal(0, Controller.music);
+		Assert.True(music.isPlaying);
 	}
 
 	[Fact]
