@@ -65,6 +65,19 @@ public class GarageTests : IDisposable
 	static string[] Children(Transform t) => Enumerable.Range(0, t.childCount).Select(i => t.GetChild(i).name).ToArray();
 	static int Model(GameObject holder) => holder.transform.GetChild(0).gameObject.layer;
 
+	/// <summary>Reopens the scene before Escape and before a touch on the home button, and checks where each leads.</summary>
+	static void Leave(Action again, string byEscape, string byHome)
+	{
+		again();
+		Host.Key(KeyCode.Escape);
+		Host.Step(2);
+		Assert.Equal(byEscape, Application.loadedLevelName);
+		again();
+		Host.Click(new Vector2(960, 540));
+		Host.Step(2);
+		Assert.Equal(byHome, Application.loadedLevelName);
+	}
+
 	[Fact]
 	public void J8_Browse_bikes()
 	{
@@ -152,14 +165,7 @@ public class GarageTests : IDisposable
 		Assert.True(GameObject.Find("Loading(Clone)"));
 		Click(back);
 		Assert.Equal("MainMenu", Application.loadedLevelName);
-		Again();
-		Host.Key(KeyCode.Escape);
-		Host.Step(2);
-		Assert.Equal("MainMenu", Application.loadedLevelName);
-		Again();
-		Host.Click(new Vector2(960, 540));
-		Host.Step(2);
-		Assert.Equal("MainMenu", Application.loadedLevelName);
+		Leave(Again, "MainMenu", "MainMenu");
 		Again();
 		Click(play);
 		Assert.Equal("Location", Application.loadedLevelName);
@@ -345,14 +351,7 @@ public class GarageTests : IDisposable
 		Assert.True(GameObject.Find("Loading(Clone)"));
 		Click(back);
 		Assert.Equal("Selection", Application.loadedLevelName);
-		Again();
-		Host.Key(KeyCode.Escape);
-		Host.Step(2);
-		Assert.Equal("Selection", Application.loadedLevelName);
-		Again();
-		Host.Click(new Vector2(960, 540));
-		Host.Step(2);
-		Assert.Equal("MainMenu", Application.loadedLevelName);
+		Leave(Again, "Selection", "MainMenu");
 		for (int i = 0; i < 4; i++)
 		{
 			Again();
