@@ -78,7 +78,7 @@ public class Coins_Emitter_Holder : UnityEngine.MonoBehaviour
 
     public virtual void Emitt()
     {
-        position = UnityEngine.Random.Range(1, 3);
+        position = UnityEngine.Random.Range(1, 4);
 
         if (Player_Handle.crashed == false && Player_Handle.flight == false)
         {

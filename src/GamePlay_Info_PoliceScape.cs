@@ -71,6 +71,7 @@ public class GamePlay_Info_PoliceScape : MonoBehaviour
 			{
 				xPositionLandScape-=4000*Time.deltaTime;
 			}
+			else xPositionLandScape=start_x;
 		}
 		else
 		{

@@ -9,7 +9,7 @@ public class Player_Color : MonoBehaviour
 
     void Start()
     {
-        color = PlayerPrefs.GetInt("color");
+        color = PlayerPrefs.GetInt("color", 6);
     }
 
     void Update()

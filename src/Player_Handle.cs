@@ -456,6 +456,8 @@ public class Player_Handle : MonoBehaviour{
 	public virtual void  Restart (){
 		Controller.lives--;		
 		health = 10;		
+		speed_actual = speed_start;
+		player_shadow.renderer.enabled = true;
 		audio.Play();		
 		Controller.canPlay = true;
 		crashed = false;

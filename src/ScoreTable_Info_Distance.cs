@@ -54,6 +54,8 @@ public class ScoreTable_Info_Distance : MonoBehaviour {
 		
 		if(textCount<Controller.distance)
 			textCount+=300*Time.deltaTime;
+		if(textCount>Controller.distance)
+			textCount=Controller.distance;
 			
 		text = textCount.ToString("F0");
 		

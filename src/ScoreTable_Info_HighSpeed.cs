@@ -43,6 +43,8 @@ public class ScoreTable_Info_HighSpeed : MonoBehaviour {
 		
 		if(textCount<Controller.highspeed)
 			textCount+=300*Time.deltaTime;
+		if(textCount>Controller.highspeed)
+			textCount=Controller.highspeed;
 			
 		text = textCount.ToString("F0");
     }

@@ -64,6 +64,8 @@ public class ScoreTable_Info_PoliceScape : MonoBehaviour {
 		
 		if (!(textCount >= Controller.policescape))
 			textCount = textCount + 300 * Time.deltaTime;
+		if (!(textCount <= Controller.policescape))
+			textCount = Controller.policescape;
 		text = textCount.ToString("F0");
 	}
 	public virtual void  Main (){

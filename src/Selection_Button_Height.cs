@@ -8,9 +8,9 @@ public class Selection_Button_Height : MonoBehaviour {
 	
 	public virtual void  Button (){
 		
-		Player_Object.height_number++;
+		if (!(Controller.showingQuestion)) Player_Object.height_number++;
 		
-		if (Player_Object.height_number <= 8) {
+		if (Player_Object.height_number <= 10) {
 			
 			if (!(Controller.showingQuestion)) {
 				audio.Stop();

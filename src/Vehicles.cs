@@ -103,8 +103,8 @@ public class Vehicles : UnityEngine.MonoBehaviour
             }
         }
         // Left is checked first, so if both flags were set the car turns left; the limit check
-        // ends the move at the road edge.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.turn_left, isTrue) && !(transform.position.x <= this.side_limit_left))
+        // ends the move at the road edge. A crashed car no longer turns.
+        if (!this.crashed && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.turn_left, isTrue) && !(transform.position.x <= this.side_limit_left))
         {
             float leftX = (transform.position.x - (1.8f * UnityEngine.Time.deltaTime));
             UnityEngine.Vector3 leftPosition = transform.position;
@@ -119,7 +119,7 @@ public class Vehicles : UnityEngine.MonoBehaviour
             UnityEngine.Vector3 assignedLeftAngles;
             transform.eulerAngles = (assignedLeftAngles = leftAngles);
         }
-        else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.turn_right, isTrue) && !(transform.position.x >= this.side_limit_right))
+        else if (!this.crashed && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.turn_right, isTrue) && !(transform.position.x >= this.side_limit_right))
         {
             float rightX = (transform.position.x + (1.8f * UnityEngine.Time.deltaTime));
             UnityEngine.Vector3 rightPosition = transform.position;
@@ -134,7 +134,7 @@ public class Vehicles : UnityEngine.MonoBehaviour
             UnityEngine.Vector3 assignedRightAngles;
             transform.eulerAngles = (assignedRightAngles = rightAngles);
         }
-        else
+        else if (!this.crashed)
         {
             // When neither turn applies, yaw snaps back to 0, so the 5-degree tilt shows only
             // while the car is actually drifting.
@@ -145,8 +145,8 @@ public class Vehicles : UnityEngine.MonoBehaviour
             UnityEngine.Vector3 assignedStraightAngles;
             transform.eulerAngles = (assignedStraightAngles = straightAngles);
         }
-        // The crash slide is independent of the turn logic above, so both can move x in the same
-        // frame.
+        // Once crashed, the turn logic above leaves the car alone, so the slide and the spin add
+        // up frame after frame.
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.crashed, isTrue))
         {
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.explode_left, isTrue))
@@ -157,12 +157,12 @@ public class Vehicles : UnityEngine.MonoBehaviour
                 crashLeftPosition.x = (assignedCrashLeftX = crashLeftX);
                 UnityEngine.Vector3 assignedCrashLeftPosition;
                 transform.position = (assignedCrashLeftPosition = crashLeftPosition);
-                float crashLeftRotationY = (transform.rotation.y - (60 * UnityEngine.Time.deltaTime));
-                UnityEngine.Quaternion crashLeftRotation = transform.rotation;
+                float crashLeftRotationY = (transform.eulerAngles.y - (60 * UnityEngine.Time.deltaTime));
+                UnityEngine.Vector3 crashLeftRotation = transform.eulerAngles;
                 float assignedCrashLeftRotationY;
                 crashLeftRotation.y = (assignedCrashLeftRotationY = crashLeftRotationY);
-                UnityEngine.Quaternion assignedCrashLeftRotation;
-                this.transform.rotation = (assignedCrashLeftRotation = crashLeftRotation);
+                UnityEngine.Vector3 assignedCrashLeftRotation;
+                this.transform.eulerAngles = (assignedCrashLeftRotation = crashLeftRotation);
             }
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.explode_right, isTrue))
             {
@@ -172,12 +172,12 @@ public class Vehicles : UnityEngine.MonoBehaviour
                 crashRightPosition.x = (assignedCrashRightX = crashRightX);
                 UnityEngine.Vector3 assignedCrashRightPosition;
                 transform.position = (assignedCrashRightPosition = crashRightPosition);
-                float crashRightRotationY = (transform.rotation.y + (60 * UnityEngine.Time.deltaTime));
-                UnityEngine.Quaternion crashRightRotation = transform.rotation;
+                float crashRightRotationY = (transform.eulerAngles.y + (60 * UnityEngine.Time.deltaTime));
+                UnityEngine.Vector3 crashRightRotation = transform.eulerAngles;
                 float assignedCrashRightRotationY;
                 crashRightRotation.y = (assignedCrashRightRotationY = crashRightRotationY);
-                UnityEngine.Quaternion assignedCrashRightRotation;
-                this.transform.rotation = (assignedCrashRightRotation = crashRightRotation);
+                UnityEngine.Vector3 assignedCrashRightRotation;
+                this.transform.eulerAngles = (assignedCrashRightRotation = crashRightRotation);
             }
         }
     }

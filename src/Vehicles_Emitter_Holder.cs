@@ -93,7 +93,7 @@ public class Vehicles_Emitter_Holder : UnityEngine.MonoBehaviour
     {
         // The new lane takes effect in the next Update, so the clones below still use the x
         // already set this frame.
-        position = UnityEngine.Random.Range(1, 3);
+        position = UnityEngine.Random.Range(1, 4);
         // The random test is always true, so only the crashed and flight flags decide whether
         // anything spawns.
         if ((!Player_Handle.crashed && ((UnityEngine.Random.Range(1, 10) <= 10) && !Player_Handle.flight)))

@@ -254,8 +254,7 @@ public class GarageTests : IDisposable
 		Assert.Equal(8, PlayerPrefs.GetInt("height"));
 		Click(button);
 		Click(button);
-		Assert.Equal(10, Player_Object.height_number);
-		Assert.Equal(8, PlayerPrefs.GetInt("height"));
+		Assert.Equal(10, PlayerPrefs.GetInt("height"));
 		Click(button);
 		Assert.Equal(1, PlayerPrefs.GetInt("height"));
 	}

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -71,12 +72,15 @@ public class TrafficTests
 
 		float z = car.transform.position.z;
 		bool drifted = false;
+		var lanes = new HashSet<float>();
 		for (int i = 0; i < 180; i++)
 		{
 			Host.Step();
 			drifted |= Math.Abs(Yaw(car.transform) - 5) < 0.01f;
+			lanes.Add(holder.transform.position.x);
 		}
 		Assert.True(drifted);
+		Assert.Equal(new[] { 0.55f, 2.4f, 4.11f }, lanes.Order());
 		Assert.NotEqual(0.55f, car.transform.position.x);
 		Assert.InRange(car.transform.position.z - z, 12, 21);
 		Assert.InRange(Count("Traffic(Clone)"), 7, 9);
@@ -123,6 +127,14 @@ public class TrafficTests
 		Assert.Equal(4f, far.transform.position.x);
 		Host.Run(1);
 		Assert.Equal(60f, Controller.score);
+		holder.time = 1;
+		var lanes = new HashSet<float>();
+		for (int i = 0; i < 60; i++)
+		{
+			Host.Step();
+			lanes.Add(holder.transform.position.x);
+		}
+		Assert.Equal(new[] { 0.55f, 2.4f, 4.11f }, lanes.Order());
 
 		foreach (Type t in new[] { typeof(Coins_Destroy_Random), typeof(Destroy_Random), typeof(Random_Appear) })
 			for (int i = 0; i < 900; i++) Game.Object(t.Name, t);
@@ -298,6 +310,7 @@ public class TrafficTests
 		h.SendMessage("Restart");
 		Assert.Equal(2, Controller.lives);
 		Assert.True(Controller.canPlay && !Player_Handle.crashed);
+		Assert.Equal(Player_Handle.speed_start, Player_Handle.speed_actual);
 		h.SendMessage("Finish_Win");
 		Assert.True(Controller.finished && !Controller.canPlay);
 		Host.Run(1);
@@ -450,6 +463,7 @@ public class TrafficTests
 		Assert.Equal(3.5f + 59 / 60f, pushed.transform.position.x, 3);
 		Assert.True(hit.audio.isPlaying);
 		Assert.InRange(Math.Abs(hit.transform.position.x - x), 3, 5);
+		Assert.Equal(30f, Yaw(hit.transform), 0);
 
 		Controller.canPlay = false;
 		GameObject left = Car(new Vector3(1, 0, -20));
