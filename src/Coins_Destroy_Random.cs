@@ -7,8 +7,7 @@ public class Coins_Destroy_Random : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		bool flag = true;
-		if (Controller.canPlay == flag && UnityEngine.Random.Range(1, 10) < 9)
+		if (Controller.canPlay == true && UnityEngine.Random.Range(1, 10) < 9)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}

@@ -14,8 +14,7 @@ public class Coins_Trigger : MonoBehaviour
 	
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		bool flag = true;
-		if (Controller.canPlay == flag && other.transform.tag == "Player")
+		if (Controller.canPlay == true && other.transform.tag == "Player")
 		{
 			audio.Play();
 			other.SendMessage("Score_S", SendMessageOptions.DontRequireReceiver);
@@ -25,8 +24,7 @@ public class Coins_Trigger : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Controller.magnet == flag && transform.position.z <= player.transform.position.z + 8 && transform.position.z >= player.transform.position.z - 8)
+		if (Controller.magnet == true && transform.position.z <= player.transform.position.z + 8 && transform.position.z >= player.transform.position.z - 8)
 		{
 			transform.position = Vector3.MoveTowards(transform.position, player.position, 20 * Time.deltaTime);
 		}

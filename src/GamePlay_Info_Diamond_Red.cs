@@ -50,10 +50,9 @@ public class GamePlay_Info_Diamond_Red : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool flag = true;
 		diamond_red_multi = diamond_red * 300;
 		text = diamond_red.ToString("F0");
-		if (GamePlay_Diamonds.show == flag)
+		if (GamePlay_Diamonds.show == true)
 		{
 			if (xPositionPortrait < start_x)
 			{

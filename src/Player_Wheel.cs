@@ -30,8 +30,7 @@ public class Player_Wheel : MonoBehaviour
 	
 	public virtual void WheelUpdate()
 	{
-		bool flag = true;
-		if (R == flag)
+		if (R == true)
 		{
 			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(wheel_obj[wheel - 1]);
 			Vector3 localScale = gameObject.transform.localScale;

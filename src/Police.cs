@@ -31,7 +31,6 @@ public class Police : UnityEngine.MonoBehaviour
     
     public virtual void Update()
     {
-        bool isTrue = true;
         // The 0.2 band on each side of the player's x is a dead zone, so the car holds still
         // instead of jittering across the target at 2 units per second.
         if (!(transform.position.x >= (player.transform.position.x - 0.2f)))
@@ -60,7 +59,7 @@ public class Police : UnityEngine.MonoBehaviour
         transform.position = (assignedFollowPosition = followPosition);
         // At 0.4 units per second the gap grows from its default 1 to the cap of 3 in about 5
         // seconds, and only while not yet stopped.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Controller.police, isTrue))
+        if (Controller.police == true)
         {
             if ((!this.stop && !(this.distance >= 3)))
             {
@@ -69,7 +68,7 @@ public class Police : UnityEngine.MonoBehaviour
         }
         // Once stopped the gap keeps growing with no cap, so going from 3 to past 5 takes about 5
         // more seconds before the object is destroyed.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.stop, isTrue))
+        if (this.stop == true)
         {
             this.distance += 0.4f * UnityEngine.Time.deltaTime;
             if (!(this.distance <= 5))

@@ -29,8 +29,6 @@ public class Selection_Button_Back_GUI : MonoBehaviour {
 
 	public virtual void OnGUI ()
 	{
-		// flag is always true, so the portrait test below only checks buttonActive.
-		bool flag = true;
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		
@@ -46,7 +44,7 @@ public class Selection_Button_Back_GUI : MonoBehaviour {
 				this.Button();
 			}
 		}else{
-			if(buttonActive == flag)
+			if(buttonActive == true)
 			{
 			 	if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), string.Empty, style_1)) {
 					this.Button();

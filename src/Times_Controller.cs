@@ -31,13 +31,12 @@ public class Times_Controller : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (xSizePortrait > 390.0)
 		{
 			xSizePortrait = 0;
 			Times_Add();
 		}
-		if (Player_Handle.turbo == flag && Controller.canPlay == flag)
+		if (Player_Handle.turbo == true && Controller.canPlay == true)
 		{
 			xSizePortrait += 60 * Time.deltaTime;
 		}

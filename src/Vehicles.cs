@@ -84,7 +84,6 @@ public class Vehicles : UnityEngine.MonoBehaviour
     
     public virtual void Update()
     {
-        bool isTrue = true;
         // Forward motion applies every frame, including after a crash, so a crashed car keeps
         // moving in z while sliding sideways.
         float forwardZ = (transform.position.z + (speed * UnityEngine.Time.deltaTime));
@@ -93,7 +92,7 @@ public class Vehicles : UnityEngine.MonoBehaviour
         forwardPosition.z = (assignedZ = forwardZ);
         UnityEngine.Vector3 assignedForwardPosition;
         transform.position = (assignedForwardPosition = forwardPosition);
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Controller.canPlay, isTrue))
+        if (Controller.canPlay == true)
         {
             // Cars falling more than 6 units behind the player are removed, but only while
             // Controller.canPlay is true.
@@ -104,7 +103,7 @@ public class Vehicles : UnityEngine.MonoBehaviour
         }
         // Left is checked first, so if both flags were set the car turns left; the limit check
         // ends the move at the road edge. A crashed car no longer turns.
-        if (!this.crashed && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.turn_left, isTrue) && !(transform.position.x <= this.side_limit_left))
+        if (!this.crashed && this.turn_left == true && !(transform.position.x <= this.side_limit_left))
         {
             float leftX = (transform.position.x - (1.8f * UnityEngine.Time.deltaTime));
             UnityEngine.Vector3 leftPosition = transform.position;
@@ -119,7 +118,7 @@ public class Vehicles : UnityEngine.MonoBehaviour
             UnityEngine.Vector3 assignedLeftAngles;
             transform.eulerAngles = (assignedLeftAngles = leftAngles);
         }
-        else if (!this.crashed && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.turn_right, isTrue) && !(transform.position.x >= this.side_limit_right))
+        else if (!this.crashed && this.turn_right == true && !(transform.position.x >= this.side_limit_right))
         {
             float rightX = (transform.position.x + (1.8f * UnityEngine.Time.deltaTime));
             UnityEngine.Vector3 rightPosition = transform.position;
@@ -147,9 +146,9 @@ public class Vehicles : UnityEngine.MonoBehaviour
         }
         // Once crashed, the turn logic above leaves the car alone, so the slide and the spin add
         // up frame after frame.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.crashed, isTrue))
+        if (this.crashed == true)
         {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.explode_left, isTrue))
+            if (this.explode_left == true)
             {
                 float crashLeftX = (transform.position.x - (8 * UnityEngine.Time.deltaTime));
                 UnityEngine.Vector3 crashLeftPosition = transform.position;
@@ -164,7 +163,7 @@ public class Vehicles : UnityEngine.MonoBehaviour
                 UnityEngine.Vector3 assignedCrashLeftRotation;
                 this.transform.eulerAngles = (assignedCrashLeftRotation = crashLeftRotation);
             }
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.explode_right, isTrue))
+            if (this.explode_right == true)
             {
                 float crashRightX = (transform.position.x + (8 * UnityEngine.Time.deltaTime));
                 UnityEngine.Vector3 crashRightPosition = transform.position;

@@ -7,8 +7,7 @@ public class ViewPoint : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Player_Handle.crashed == flag && !(transform.localPosition.z >= 10))
+		if (Player_Handle.crashed == true && !(transform.localPosition.z >= 10))
 		{
 			float z = transform.position.z + 8 * Time.deltaTime;
 			Vector3 position = transform.position;

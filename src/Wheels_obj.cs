@@ -9,8 +9,7 @@ public class Wheels_obj : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (Selection_Button_Wheel.destroy_wheels == flag)
+		if (Selection_Button_Wheel.destroy_wheels == true)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}
