@@ -39,10 +39,8 @@ public class Level_Creator : UnityEngine.MonoBehaviour
             UnityEngine.GameObject level_Clone = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.level[GamePlayController.level_number]);
             float levelZ = (Controller.levelPositionZ + this.distance);
             UnityEngine.Vector3 levelPosition = level_Clone.transform.position;
-            float assignedZ;
-            levelPosition.z = (assignedZ = levelZ);
-            UnityEngine.Vector3 assignedLevelPosition;
-            level_Clone.transform.position = (assignedLevelPosition = levelPosition);
+            levelPosition.z = levelZ;
+            level_Clone.transform.position = levelPosition;
             UnityEngine.Object.Destroy(this.gameObject);
         }
     }

@@ -361,7 +361,7 @@ public class Player_Handle : MonoBehaviour{
 			score_message_obj.transform.position = objectScore_Vector3;
 			
 			score_message_obj.transform.parent = transform;			
-			yield  return new WaitForSeconds ((float) 0.5);			
+			yield  return new WaitForSeconds (0.5f);			
 			Controller.overtakes += 10 * Controller.times;
 		}
 	}
@@ -446,9 +446,9 @@ public class Player_Handle : MonoBehaviour{
 			effect_crash_clone.transform.position = crash_posVector3;
 			
 			audio.PlayOneShot(audio_crash_01);			
-			yield  return new WaitForSeconds ((float) 0.1);
+			yield  return new WaitForSeconds (0.1f);
 			audio.PlayOneShot(audio_crash_02);			
-			yield  return new WaitForSeconds ((float) 0.9);			
+			yield  return new WaitForSeconds (0.9f);			
 			StartCoroutine(ScoreTable());
 		}
 	}

@@ -25,7 +25,7 @@ public class Police : UnityEngine.MonoBehaviour
     public virtual System.Collections.IEnumerator Start()
     {
         player = UnityEngine.GameObject.Find("Player");
-        yield return new UnityEngine.WaitForSeconds(((float) 16));
+        yield return new UnityEngine.WaitForSeconds(16);
         stop = true;
     }
     
@@ -37,26 +37,20 @@ public class Police : UnityEngine.MonoBehaviour
         {
             float movedRightX = (transform.position.x + (2 * UnityEngine.Time.deltaTime));
             UnityEngine.Vector3 rightPosition = transform.position;
-            float assignedRightX;
-            rightPosition.x = (assignedRightX = movedRightX);
-            UnityEngine.Vector3 assignedRightPosition;
-            transform.position = (assignedRightPosition = rightPosition);
+            rightPosition.x = movedRightX;
+            transform.position = rightPosition;
         }
         if (!(transform.position.x <= (player.transform.position.x + 0.2f)))
         {
             float movedLeftX = (transform.position.x - (2 * UnityEngine.Time.deltaTime));
             UnityEngine.Vector3 leftPosition = transform.position;
-            float assignedLeftX;
-            leftPosition.x = (assignedLeftX = movedLeftX);
-            UnityEngine.Vector3 assignedLeftPosition;
-            transform.position = (assignedLeftPosition = leftPosition);
+            leftPosition.x = movedLeftX;
+            transform.position = leftPosition;
         }
         float followZ = (player.transform.position.z - distance);
         UnityEngine.Vector3 followPosition = transform.position;
-        float assignedZ;
-        followPosition.z = (assignedZ = followZ);
-        UnityEngine.Vector3 assignedFollowPosition;
-        transform.position = (assignedFollowPosition = followPosition);
+        followPosition.z = followZ;
+        transform.position = followPosition;
         // At 0.4 units per second the gap grows from its default 1 to the cap of 3 in about 5
         // seconds, and only while not yet stopped.
         if (Controller.police == true)

@@ -28,16 +28,16 @@ public class ScoreTable_Info_OverTakes : MonoBehaviour {
 	public string text;
 
 	public ScoreTable_Info_OverTakes() {
-		this.native_width = (float)1920 ;
-		this.native_height = (float)1080 ;
-		this.xPositionPortrait = (float)1 ;
-		this.yPositionPortrait = (float)1 ;
-		this.xSizePortrait = (float)1 ;
-		this.ySizePortrait = (float)1 ;
-		this.xPositionLandScape = (float)1 ;
-		this.yPositionLandScape = (float)1 ;
-		this.xSizeLandScape = (float)1 ;
-		this.ySizeLandScape = (float)1 ;
+		this.native_width = 1920;
+		this.native_height = 1080;
+		this.xPositionPortrait = 1;
+		this.yPositionPortrait = 1;
+		this.xSizePortrait = 1;
+		this.ySizePortrait = 1;
+		this.xPositionLandScape = 1;
+		this.yPositionLandScape = 1;
+		this.xSizeLandScape = 1;
+		this.ySizeLandScape = 1;
 		this.depth = 1 ;
 	}
 	public virtual void  OnGUI (){

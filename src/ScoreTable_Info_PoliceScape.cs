@@ -31,16 +31,16 @@ public class ScoreTable_Info_PoliceScape : MonoBehaviour {
 	
 
 	public ScoreTable_Info_PoliceScape() {
-		this.native_width = (float)1920 ;
-		this.native_height = (float)1080 ;
-		this.xPositionPortrait = (float)1 ;
-		this.yPositionPortrait = (float)1 ;
-		this.xSizePortrait = (float)1 ;
-		this.ySizePortrait = (float)1 ;
-		this.xPositionLandScape = (float)1 ;
-		this.yPositionLandScape = (float)1 ;
-		this.xSizeLandScape = (float)1 ;
-		this.ySizeLandScape = (float)1 ;
+		this.native_width = 1920;
+		this.native_height = 1080;
+		this.xPositionPortrait = 1;
+		this.yPositionPortrait = 1;
+		this.xSizePortrait = 1;
+		this.ySizePortrait = 1;
+		this.xPositionLandScape = 1;
+		this.yPositionLandScape = 1;
+		this.xSizeLandScape = 1;
+		this.ySizeLandScape = 1;
 		this.depth = 1 ;
 	}
 	public virtual void  OnGUI (){
@@ -59,8 +59,8 @@ public class ScoreTable_Info_PoliceScape : MonoBehaviour {
 			GUI.Box(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1);	
 	}
 	public virtual void  Update (){
-		if (!(textCount >= Controller.policescape - (float)1000))
-			textCount = Controller.policescape - (float)800;
+		if (!(textCount >= Controller.policescape - 1000))
+			textCount = Controller.policescape - 800;
 		
 		if (!(textCount >= Controller.policescape))
 			textCount = textCount + 300 * Time.deltaTime;

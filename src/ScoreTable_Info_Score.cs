@@ -33,18 +33,18 @@ public class ScoreTable_Info_Score : MonoBehaviour {
 	public float disabled_x;
 	
 	public ScoreTable_Info_Score() {
-		this.native_width = (float)1920 ;
-		this.native_height = (float)1080 ;
-		this.xPositionPortrait = (float)1 ;
-		this.yPositionPortrait = (float)1 ;
-		this.xSizePortrait = (float)1 ;
-		this.ySizePortrait = (float)1 ;
-		this.xPositionLandScape = (float)1 ;
-		this.yPositionLandScape = (float)1 ;
-		this.xSizeLandScape = (float)1 ;
-		this.ySizeLandScape = (float)1 ;
+		this.native_width = 1920;
+		this.native_height = 1080;
+		this.xPositionPortrait = 1;
+		this.yPositionPortrait = 1;
+		this.xSizePortrait = 1;
+		this.ySizePortrait = 1;
+		this.xPositionLandScape = 1;
+		this.yPositionLandScape = 1;
+		this.xSizeLandScape = 1;
+		this.ySizeLandScape = 1;
 		this.depth = 1 ;
-		this.disabled_x = (float)3000 ;
+		this.disabled_x = 3000;
 	}
 	public virtual void  Start (){
 		start_x = xPositionLandScape;
@@ -67,8 +67,8 @@ public class ScoreTable_Info_Score : MonoBehaviour {
 			GUI.Box(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1);
 	}
 	public virtual void  Update (){
-		if (!(textCount >= Controller.score - (float)1000))
-			textCount = Controller.score - (float)800;
+		if (!(textCount >= Controller.score - 1000))
+			textCount = Controller.score - 800;
 		
 		if (!(textCount >= Controller.score))
 			textCount = textCount + 300 * Time.deltaTime;

@@ -33,18 +33,18 @@ public class ScoreTable_Info_Total : MonoBehaviour {
 	public float disabled_x; 
 	
 	public ScoreTable_Info_Total() {
-		this.native_width = (float)1920 ;
-		this.native_height = (float)1080 ;
-		this.xPositionPortrait = (float)1 ;
-		this.yPositionPortrait = (float)1 ;
-		this.xSizePortrait = (float)1 ;
-		this.ySizePortrait = (float)1 ;
-		this.xPositionLandScape = (float)1 ;
-		this.yPositionLandScape = (float)1 ;
-		this.xSizeLandScape = (float)1 ;
-		this.ySizeLandScape = (float)1 ;
+		this.native_width = 1920;
+		this.native_height = 1080;
+		this.xPositionPortrait = 1;
+		this.yPositionPortrait = 1;
+		this.xSizePortrait = 1;
+		this.ySizePortrait = 1;
+		this.xPositionLandScape = 1;
+		this.yPositionLandScape = 1;
+		this.xSizeLandScape = 1;
+		this.ySizeLandScape = 1;
 		this.depth = 1 ;
-		this.disabled_x = (float)3000 ;
+		this.disabled_x = 3000;
 	}
 	public virtual void  OnGUI (){
 		
@@ -67,22 +67,22 @@ public class ScoreTable_Info_Total : MonoBehaviour {
 		disabled_x = - 2000;
 		xPositionLandScape = disabled_x;
 		textCount = 0;
-		yield return new WaitForSeconds((float)0.2);
+		yield return new WaitForSeconds(0.2f);
 		Controller.total = Controller.score + Controller.distance + GamePlay_Info_Diamond_Yellow.diamond_yellow_multi + GamePlay_Info_Diamond_Red.diamond_red_multi;
 		Controller.totalAmount = Controller.totalAmount + Controller.total;
 		if (!(Controller.total <= Controller.record)) {
 			Controller.record = (int)Controller.total;
 			PlayerPrefs.SetInt("Record", Controller.record);			
 		}
-		yield return new WaitForSeconds((float)0.2);
+		yield return new WaitForSeconds(0.2f);
 		can_count = true;
 	}
 	public virtual void  Update (){
 		bool isdisplay = true;
 		text = textCount.ToString("F0");
 		if (can_count == isdisplay) {
-			if (!(textCount >= Controller.total - (float)800))
-				textCount = Controller.total - (float)800;
+			if (!(textCount >= Controller.total - 800))
+				textCount = Controller.total - 800;
 			
 			if ((!(textCount >= Controller.total)))
 				textCount = textCount + 200 * Time.deltaTime;

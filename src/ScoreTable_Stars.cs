@@ -26,12 +26,12 @@ public class ScoreTable_Stars : MonoBehaviour {
 	static public int stars;
 	
 	public virtual IEnumerator  Start (){
-		yield return new WaitForSeconds((float)0.2);
+		yield return new WaitForSeconds(0.2f);
 
 		int sound; 
 		
 		if (stars > 0) {
-			yield return new WaitForSeconds((float)0.4);
+			yield return new WaitForSeconds(0.4f);
 			sound = Random.Range(1,4);
 			
 			if(sound == 1) 
@@ -45,7 +45,7 @@ public class ScoreTable_Stars : MonoBehaviour {
 			Instantiate(star_01);
 		}
 		if (stars > 1) {
-			yield return new WaitForSeconds((float)0.4);
+			yield return new WaitForSeconds(0.4f);
 			sound = Random.Range(1,4);
 			
 			if(sound == 1) 
@@ -59,7 +59,7 @@ public class ScoreTable_Stars : MonoBehaviour {
 			Instantiate(star_02);
 		}
 		if (stars > 2) {
-			yield return new WaitForSeconds((float)0.4);
+			yield return new WaitForSeconds(0.4f);
 			sound = Random.Range(1,4);
 			
 			if(sound == 1) 
@@ -75,7 +75,7 @@ public class ScoreTable_Stars : MonoBehaviour {
 
 
 		if (!(Controller.total < Controller.record)) { 
-			yield return new WaitForSeconds((float)0.4);
+			yield return new WaitForSeconds(0.4f);
 			audio.PlayOneShot (audio_record);
 			Instantiate(record_star);
 			Instantiate(record);

@@ -13,7 +13,7 @@ public class Selection_Button_Wheel : MonoBehaviour {
 		audio.Stop();
 		audio.Play();
 		destroy_wheels = true;
-		yield return new WaitForSeconds((float)0.01);
+		yield return new WaitForSeconds(0.01f);
 		destroy_wheels = false;
 		
 		if (!(Controller.showingQuestion)) {

@@ -68,13 +68,13 @@ public class Vehicles : UnityEngine.MonoBehaviour
             if ((UnityEngine.Random.Range(1, 10) < 6))
             {
                 turn_left = true;
-                yield return new UnityEngine.WaitForSeconds(((float) 1));
+                yield return new UnityEngine.WaitForSeconds(1);
                 turn_left = false;
             }
             else
             {
                 turn_right = true;
-                yield return new UnityEngine.WaitForSeconds(((float) 1));
+                yield return new UnityEngine.WaitForSeconds(1);
                 turn_right = false;
             }
         }
@@ -88,10 +88,8 @@ public class Vehicles : UnityEngine.MonoBehaviour
         // moving in z while sliding sideways.
         float forwardZ = (transform.position.z + (speed * UnityEngine.Time.deltaTime));
         UnityEngine.Vector3 forwardPosition = transform.position;
-        float assignedZ;
-        forwardPosition.z = (assignedZ = forwardZ);
-        UnityEngine.Vector3 assignedForwardPosition;
-        transform.position = (assignedForwardPosition = forwardPosition);
+        forwardPosition.z = forwardZ;
+        transform.position = forwardPosition;
         if (Controller.canPlay == true)
         {
             // Cars falling more than 6 units behind the player are removed, but only while
@@ -107,31 +105,23 @@ public class Vehicles : UnityEngine.MonoBehaviour
         {
             float leftX = (transform.position.x - (1.8f * UnityEngine.Time.deltaTime));
             UnityEngine.Vector3 leftPosition = transform.position;
-            float assignedLeftX;
-            leftPosition.x = (assignedLeftX = leftX);
-            UnityEngine.Vector3 assignedLeftPosition;
-            transform.position = (assignedLeftPosition = leftPosition);
+            leftPosition.x = leftX;
+            transform.position = leftPosition;
             int leftAngle = -5;
             UnityEngine.Vector3 leftAngles = transform.eulerAngles;
-            float assignedLeftAngle;
-            leftAngles.y = (assignedLeftAngle = leftAngle);
-            UnityEngine.Vector3 assignedLeftAngles;
-            transform.eulerAngles = (assignedLeftAngles = leftAngles);
+            leftAngles.y = leftAngle;
+            transform.eulerAngles = leftAngles;
         }
         else if (!this.crashed && this.turn_right == true && !(transform.position.x >= this.side_limit_right))
         {
             float rightX = (transform.position.x + (1.8f * UnityEngine.Time.deltaTime));
             UnityEngine.Vector3 rightPosition = transform.position;
-            float assignedRightX;
-            rightPosition.x = (assignedRightX = rightX);
-            UnityEngine.Vector3 assignedRightPosition;
-            transform.position = (assignedRightPosition = rightPosition);
+            rightPosition.x = rightX;
+            transform.position = rightPosition;
             int rightAngle = 5;
             UnityEngine.Vector3 rightAngles = transform.eulerAngles;
-            float assignedRightAngle;
-            rightAngles.y = (assignedRightAngle = rightAngle);
-            UnityEngine.Vector3 assignedRightAngles;
-            transform.eulerAngles = (assignedRightAngles = rightAngles);
+            rightAngles.y = rightAngle;
+            transform.eulerAngles = rightAngles;
         }
         else if (!this.crashed)
         {
@@ -139,10 +129,8 @@ public class Vehicles : UnityEngine.MonoBehaviour
             // while the car is actually drifting.
             int straightAngle = 0;
             UnityEngine.Vector3 straightAngles = transform.eulerAngles;
-            float assignedStraightAngle;
-            straightAngles.y = (assignedStraightAngle = straightAngle);
-            UnityEngine.Vector3 assignedStraightAngles;
-            transform.eulerAngles = (assignedStraightAngles = straightAngles);
+            straightAngles.y = straightAngle;
+            transform.eulerAngles = straightAngles;
         }
         // Once crashed, the turn logic above leaves the car alone, so the slide and the spin add
         // up frame after frame.
@@ -152,31 +140,23 @@ public class Vehicles : UnityEngine.MonoBehaviour
             {
                 float crashLeftX = (transform.position.x - (8 * UnityEngine.Time.deltaTime));
                 UnityEngine.Vector3 crashLeftPosition = transform.position;
-                float assignedCrashLeftX;
-                crashLeftPosition.x = (assignedCrashLeftX = crashLeftX);
-                UnityEngine.Vector3 assignedCrashLeftPosition;
-                transform.position = (assignedCrashLeftPosition = crashLeftPosition);
+                crashLeftPosition.x = crashLeftX;
+                transform.position = crashLeftPosition;
                 float crashLeftRotationY = (transform.eulerAngles.y - (60 * UnityEngine.Time.deltaTime));
                 UnityEngine.Vector3 crashLeftRotation = transform.eulerAngles;
-                float assignedCrashLeftRotationY;
-                crashLeftRotation.y = (assignedCrashLeftRotationY = crashLeftRotationY);
-                UnityEngine.Vector3 assignedCrashLeftRotation;
-                this.transform.eulerAngles = (assignedCrashLeftRotation = crashLeftRotation);
+                crashLeftRotation.y = crashLeftRotationY;
+                this.transform.eulerAngles = crashLeftRotation;
             }
             if (this.explode_right == true)
             {
                 float crashRightX = (transform.position.x + (8 * UnityEngine.Time.deltaTime));
                 UnityEngine.Vector3 crashRightPosition = transform.position;
-                float assignedCrashRightX;
-                crashRightPosition.x = (assignedCrashRightX = crashRightX);
-                UnityEngine.Vector3 assignedCrashRightPosition;
-                transform.position = (assignedCrashRightPosition = crashRightPosition);
+                crashRightPosition.x = crashRightX;
+                transform.position = crashRightPosition;
                 float crashRightRotationY = (transform.eulerAngles.y + (60 * UnityEngine.Time.deltaTime));
                 UnityEngine.Vector3 crashRightRotation = transform.eulerAngles;
-                float assignedCrashRightRotationY;
-                crashRightRotation.y = (assignedCrashRightRotationY = crashRightRotationY);
-                UnityEngine.Vector3 assignedCrashRightRotation;
-                this.transform.eulerAngles = (assignedCrashRightRotation = crashRightRotation);
+                crashRightRotation.y = crashRightRotationY;
+                this.transform.eulerAngles = crashRightRotation;
             }
         }
     }
@@ -189,19 +169,19 @@ public class Vehicles : UnityEngine.MonoBehaviour
     {
         while ((true))
         {
-            yield return new UnityEngine.WaitForSeconds(((float) UnityEngine.Random.Range(1, 2)));
+            yield return new UnityEngine.WaitForSeconds(UnityEngine.Random.Range(1, 2));
             if ((UnityEngine.Random.Range(1, 10) < 6))
             {
                 if ((UnityEngine.Random.Range(1, 10) < 6))
                 {
                     turn_left = true;
-                    yield return new UnityEngine.WaitForSeconds(((float) 1));
+                    yield return new UnityEngine.WaitForSeconds(1);
                     turn_left = false;
                 }
                 else
                 {
                     turn_right = true;
-                    yield return new UnityEngine.WaitForSeconds(((float) 1));
+                    yield return new UnityEngine.WaitForSeconds(1);
                     turn_right = false;
                 }
                 if ((UnityEngine.Random.Range(1, 10) < 6))

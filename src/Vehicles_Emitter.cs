@@ -23,15 +23,11 @@ public class Vehicles_Emitter : UnityEngine.MonoBehaviour
         UnityEngine.GameObject vehicle_Clone = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.vehicles[UnityEngine.Random.Range(0, vehiclesQTY)]);
         float spawnX = transform.position.x;
         UnityEngine.Vector3 spawnPosition = vehicle_Clone.transform.position;
-        float assignedX;
-        spawnPosition.x = (assignedX = spawnX);
-        UnityEngine.Vector3 assignedSpawnPosition;
-        vehicle_Clone.transform.position = (assignedSpawnPosition = spawnPosition);
+        spawnPosition.x = spawnX;
+        vehicle_Clone.transform.position = spawnPosition;
         float spawnZ = transform.position.z;
         UnityEngine.Vector3 depthPosition = vehicle_Clone.transform.position;
-        float assignedZ;
-        depthPosition.z = (assignedZ = spawnZ);
-        UnityEngine.Vector3 assignedDepthPosition;
-        vehicle_Clone.transform.position = (assignedDepthPosition = depthPosition);
+        depthPosition.z = spawnZ;
+        vehicle_Clone.transform.position = depthPosition;
     }
 }

@@ -46,37 +46,29 @@ public class Vehicles_Emitter_Holder : UnityEngine.MonoBehaviour
         // With the default distance of 60, a player at z = 100 puts the holder at z = 160.
         float trackZ = (player.transform.position.z + distance);
         UnityEngine.Vector3 trackPosition = transform.position;
-        float assignedZ;
-        trackPosition.z = (assignedZ = trackZ);
-        UnityEngine.Vector3 assignedTrackPosition;
-        transform.position = (assignedTrackPosition = trackPosition);
+        trackPosition.z = trackZ;
+        transform.position = trackPosition;
         // Lanes 1, 2 and 3 map to x = 0.55, 2.4 and 4.11; any other value leaves x unchanged.
         if ((this.position == 1))
         {
             float laneX = 0.55f;
             UnityEngine.Vector3 lanePosition = transform.position;
-            float assignedLaneX;
-            lanePosition.x = (assignedLaneX = laneX);
-            UnityEngine.Vector3 assignedLanePosition;
-            transform.position = (assignedLanePosition = lanePosition);
+            lanePosition.x = laneX;
+            transform.position = lanePosition;
         }
         if ((this.position == 2))
         {
             float laneX = 2.4f;
             UnityEngine.Vector3 lanePosition = transform.position;
-            float assignedLaneX;
-            lanePosition.x = (assignedLaneX = laneX);
-            UnityEngine.Vector3 assignedLanePosition;
-            transform.position = (assignedLanePosition = lanePosition);
+            lanePosition.x = laneX;
+            transform.position = lanePosition;
         }
         if ((this.position == 3))
         {
             float laneX = 4.11f;
             UnityEngine.Vector3 lanePosition = transform.position;
-            float assignedLaneX;
-            lanePosition.x = (assignedLaneX = laneX);
-            UnityEngine.Vector3 assignedLanePosition;
-            transform.position = (assignedLanePosition = lanePosition);
+            lanePosition.x = laneX;
+            transform.position = lanePosition;
         }
         // Spawning is measured in distance, not seconds: with time = 60, spawning fires the first
         // frame z exceeds count_start + 60, and count_start jumps to the current z, so intervals
@@ -101,31 +93,23 @@ public class Vehicles_Emitter_Holder : UnityEngine.MonoBehaviour
             UnityEngine.GameObject vehicle_Clone = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(vehicles[UnityEngine.Random.Range(0, vehiclesQTY)]);
             float vehicleX = transform.position.x;
             UnityEngine.Vector3 vehiclePosition = vehicle_Clone.transform.position;
-            float assignedVehicleX;
-            vehiclePosition.x = (assignedVehicleX = vehicleX);
-            UnityEngine.Vector3 assignedVehiclePosition;
-            vehicle_Clone.transform.position = (assignedVehiclePosition = vehiclePosition);
+            vehiclePosition.x = vehicleX;
+            vehicle_Clone.transform.position = vehiclePosition;
             // The vehicle goes 10 units past the holder and the power-up 30, so they sit apart in
             // the same lane.
             float vehicleZ = (transform.position.z + 10);
             UnityEngine.Vector3 vehicleDepthPosition = vehicle_Clone.transform.position;
-            float assignedVehicleZ;
-            vehicleDepthPosition.z = (assignedVehicleZ = vehicleZ);
-            UnityEngine.Vector3 assignedVehicleDepthPosition;
-            vehicle_Clone.transform.position = (assignedVehicleDepthPosition = vehicleDepthPosition);
+            vehicleDepthPosition.z = vehicleZ;
+            vehicle_Clone.transform.position = vehicleDepthPosition;
             UnityEngine.GameObject power_Up_Clone = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(powerup[UnityEngine.Random.Range(0, powerupQTY)]);
             float powerUpX = transform.position.x;
             UnityEngine.Vector3 powerUpPosition = power_Up_Clone.transform.position;
-            float assignedPowerUpX;
-            powerUpPosition.x = (assignedPowerUpX = powerUpX);
-            UnityEngine.Vector3 assignedPowerUpPosition;
-            power_Up_Clone.transform.position = (assignedPowerUpPosition = powerUpPosition);
+            powerUpPosition.x = powerUpX;
+            power_Up_Clone.transform.position = powerUpPosition;
             float powerUpZ = (transform.position.z + 30);
             UnityEngine.Vector3 powerUpDepthPosition = power_Up_Clone.transform.position;
-            float assignedPowerUpZ;
-            powerUpDepthPosition.z = (assignedPowerUpZ = powerUpZ);
-            UnityEngine.Vector3 assignedPowerUpDepthPosition;
-            power_Up_Clone.transform.position = (assignedPowerUpDepthPosition = powerUpDepthPosition);
+            powerUpDepthPosition.z = powerUpZ;
+            power_Up_Clone.transform.position = powerUpDepthPosition;
         }
     }
 }
