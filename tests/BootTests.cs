@@ -4,7 +4,7 @@ using Xunit;
 public class BootTests
 {
 	[Fact]
-	public void J1_Boot()
+	public void Boot()
 	{
 		Game.Reset();
 		PlayerPrefs.SetInt("TotalAmount", 500);

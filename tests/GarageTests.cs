@@ -79,7 +79,7 @@ public class GarageTests : IDisposable
 	}
 
 	[Fact]
-	public void J8_Browse_bikes()
+	public void Browse_bikes()
 	{
 		GameObject holder = null;
 		Selection_Button_Left_GUI left = null;
@@ -114,7 +114,7 @@ public class GarageTests : IDisposable
 	}
 
 	[Fact]
-	public void J9_Buy_a_bike()
+	public void Buy_a_bike()
 	{
 		Selection_Button_Right_GUI right = null;
 		Selection_Button_BuyNow buy = null;
@@ -145,7 +145,7 @@ public class GarageTests : IDisposable
 	}
 
 	[Fact]
-	public void J10_Leave_the_garage()
+	public void Leave_the_garage()
 	{
 		Selection_Button_Next_GUI next = null;
 		Selection_Button_Back_GUI back = null;
@@ -172,7 +172,7 @@ public class GarageTests : IDisposable
 	}
 
 	[Fact]
-	public void J11_Paint()
+	public void Paint()
 	{
 		GUI_Texture_Slide first = null, second = null;
 		Renderer part = null;
@@ -192,7 +192,7 @@ public class GarageTests : IDisposable
 	}
 
 	[Fact]
-	public void J12_Wheels()
+	public void Wheels()
 	{
 		var wheels = new Transform[4];
 		GUI_Texture_Slide wheel = null, size = null;
@@ -226,7 +226,7 @@ public class GarageTests : IDisposable
 	}
 
 	[Fact]
-	public void J13_Spoiler()
+	public void Spoiler()
 	{
 		Player_Spoiler spoiler = null;
 		GUI_Texture_Slide button = null;
@@ -245,7 +245,7 @@ public class GarageTests : IDisposable
 	}
 
 	[Fact]
-	public void J14_Height()
+	public void Height()
 	{
 		GUI_Texture_Slide button = null;
 		Enter("Selection", () => button = Btn<GUI_Texture_Slide>(10, typeof(Selection_Button_Height)));
@@ -260,7 +260,7 @@ public class GarageTests : IDisposable
 	}
 
 	[Fact]
-	public void J15_Shirts()
+	public void Shirts()
 	{
 		Player_Selection_Tee_Texture tee = null;
 		Selection_Button_Left_Tee left = null;
@@ -302,7 +302,7 @@ public class GarageTests : IDisposable
 	}
 
 	[Fact]
-	public void J16_Model_placement()
+	public void Model_placement()
 	{
 		GameObject holder = null, old = null, model = null;
 		Enter("Selection", () =>
@@ -318,7 +318,7 @@ public class GarageTests : IDisposable
 	}
 
 	[Fact]
-	public void J17_Location()
+	public void Location()
 	{
 		GUI_Texture_Slide play = null, back = null, movie = null, promotion = null;
 		var locks = new Level_Lock[4];

@@ -7,7 +7,7 @@ using Xunit;
 public class HelpersTests
 {
 	[Fact]
-	public void J35_Helpers()
+	public void Helpers()
 	{
 		Game.Reset();
 		var spin = Game.Add<ObjectSpin>("ObjectSpin");

@@ -6,7 +6,7 @@ using Xunit;
 public class LevelTests
 {
 	[Fact]
-	public void J27_Police()
+	public void Police()
 	{
 		Game.Reset();
 		Controller.police = true;
@@ -39,14 +39,14 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J28_Rival()
+	public void Rival()
 	{
 		Game.Reset();
 		GameObject player = Player(new Vector3(1, 0, 0));
 		player.collider.size = new Vector3(20, 1, 1000);
 		var emitter = Game.Add<Challenger_Emitter>("Challenger_Emitter");
 		emitter.transform.position = new Vector3(2, 0, 0);
-		emitter.challenger = new[] { Rival() };
+		emitter.challenger = new[] { RivalPrefab() };
 		Host.Run(9.9f);
 		while (!GameObject.Find("Challenger") && Time.time < 20) Host.Step();
 		Assert.InRange(Time.time, 10f, 13.1f);
@@ -80,7 +80,7 @@ public class LevelTests
 		Game.Reset();
 		GameObject player = Player(new Vector3(5, 0, 0));
 		player.collider.size = new Vector3(40, 1, 1000);
-		var rival = ((GameObject)UnityEngine.Object.Instantiate(Rival())).GetComponent<Challenger>();
+		var rival = ((GameObject)UnityEngine.Object.Instantiate(RivalPrefab())).GetComponent<Challenger>();
 		Host.Step();
 		Bullet("Bullet_01");
 		Bullet("Bullet_02");
@@ -108,7 +108,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J29_Road_and_scenery()
+	public void Road_and_scenery()
 	{
 		Game.Reset();
 		GameObject player = Player(Vector3.zero);
@@ -207,7 +207,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J30_Pause()
+	public void Pause()
 	{
 		Game.Reset();
 		Controller.canPlay = true;
@@ -255,7 +255,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J31_Cameras()
+	public void Cameras()
 	{
 		Game.Reset();
 		Controller.canPlay = true;
@@ -344,7 +344,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J32_Horn_and_siren()
+	public void Horn_and_siren()
 	{
 		Game.Reset();
 		GameObject horn = Game.Object("Button_Horn", typeof(AudioSource), typeof(Button_Horn));
@@ -409,7 +409,7 @@ public class LevelTests
 		return g.GetComponent<T>();
 	}
 
-	static GameObject Rival()
+	static GameObject RivalPrefab()
 	{
 		GameObject r = Game.Prefab("Rival", typeof(BoxCollider), typeof(Rigidbody), typeof(AudioSource), typeof(Challenger));
 		r.tag = "Challenger";

@@ -23,7 +23,7 @@ public class MenuTests : IDisposable
 	static string Text(MonoBehaviour owner) => Host.Drawn.Find(d => d.Owner == owner).Text;
 
 	[Fact]
-	public void J2_Save_and_go_on()
+	public void Save_and_go_on()
 	{
 		Game.Reset();
 		Game.Controller();
@@ -63,7 +63,7 @@ public class MenuTests : IDisposable
 	}
 
 	[Fact]
-	public void J3_Engine_pitch()
+	public void Engine_pitch()
 	{
 		Game.Reset();
 		AudioSource music = Game.Controller().audio;
@@ -82,7 +82,7 @@ public class MenuTests : IDisposable
 	}
 
 	[Fact]
-	public void J4_Config_dialog()
+	public void Config_dialog()
 	{
 		Game.Reset();
 		AudioSource music = Game.Controller().audio;
@@ -125,7 +125,7 @@ public class MenuTests : IDisposable
 	}
 
 	[Fact]
-	public void J5_Reset()
+	public void Reset()
 	{
 		Game.Reset();
 		PlayerPrefs.SetInt("TotalAmount", 500);
@@ -145,7 +145,7 @@ public class MenuTests : IDisposable
 	}
 
 	[Fact]
-	public void J6_Play()
+	public void Play()
 	{
 		Game.Reset();
 		GameObject play = Btn("Play", 100, typeof(Button_Play));
@@ -162,7 +162,7 @@ public class MenuTests : IDisposable
 	}
 
 	[Fact]
-	public void J7_Rate_and_share()
+	public void Rate_and_share()
 	{
 		GameObject question = null, share = null;
 		Game.Reset(("MainMenu", () =>

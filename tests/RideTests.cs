@@ -23,7 +23,7 @@ public class RideTests
 	static string Playing(Player_Handle h) => h.player_Object.animation.playing;
 
 	[Fact]
-	public void J18_Round_start()
+	public void Round_start()
 	{
 		Game.Reset();
 		Controller.score = Controller.distance = Controller.highspeed = Controller.total = 5;
@@ -65,7 +65,7 @@ public class RideTests
 	}
 
 	[Fact]
-	public void J19_Ride_and_steer()
+	public void Ride_and_steer()
 	{
 		Game.Reset();
 		Player_Selection_Holder.player = 2;
@@ -111,7 +111,7 @@ public class RideTests
 	}
 
 	[Fact]
-	public void J20_Turbo_and_multiplier()
+	public void Turbo_and_multiplier()
 	{
 		Game.Reset();
 		Game.Rider();
@@ -141,7 +141,7 @@ public class RideTests
 	}
 
 	[Fact]
-	public void J21_Ride_figures()
+	public void Ride_figures()
 	{
 		Game.Reset();
 		Host.SetScreen(1080, 1920, ScreenOrientation.Portrait);

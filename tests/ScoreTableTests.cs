@@ -6,7 +6,7 @@ using Xunit;
 public class ScoreTableTests
 {
 	[Fact]
-	public void J33_Totals()
+	public void Totals()
 	{
 		Game.Reset();
 		Game.Object("GamePlay_Info_Diamonds", typeof(GamePlay_Info_Diamond_Yellow), typeof(GamePlay_Info_Diamond_Red));
@@ -41,7 +41,7 @@ public class ScoreTableTests
 	}
 
 	[Fact]
-	public void J34_Score_table_buttons()
+	public void Score_table_buttons()
 	{
 		Game.Reset();
 		Game.Controller();

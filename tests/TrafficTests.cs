@@ -45,7 +45,7 @@ public class TrafficTests
 	}
 
 	[Fact]
-	public void J22_Traffic()
+	public void Traffic()
 	{
 		Game.Reset();
 		Random.seed = 4;
@@ -92,7 +92,7 @@ public class TrafficTests
 	}
 
 	[Fact]
-	public void J23_Coins()
+	public void Coins()
 	{
 		Game.Reset();
 		Random.seed = 1;
@@ -146,7 +146,7 @@ public class TrafficTests
 	}
 
 	[Fact]
-	public void J24_Overtakes()
+	public void Overtakes()
 	{
 		Game.Reset();
 		Player_Handle h = Game.Rider();
@@ -168,7 +168,7 @@ public class TrafficTests
 	}
 
 	[Fact]
-	public void J25_Power_ups()
+	public void Power_ups()
 	{
 		Game.Reset();
 		Player_Handle h = Game.Rider();
@@ -282,7 +282,7 @@ public class TrafficTests
 	}
 
 	[Fact]
-	public void J26_Crash()
+	public void Crash()
 	{
 		Game.Reset();
 		Player_Handle h = Game.Rider();
