@@ -12,8 +12,7 @@ public class Button_Accelerate : MonoBehaviour
 	
 	void Update()
 	{		
-		bool tru=true;
-		if (Controller.canPlay==tru)		
+		if (Controller.canPlay==true)		
 		{
 			if (Input.GetMouseButton(0))
 			{
@@ -38,7 +37,7 @@ public class Button_Accelerate : MonoBehaviour
 			if (Input.GetMouseButtonUp(0))
 			{
 				// Only if Wheelie is Playing
-				if (player_Object.animation["Player_Wheelie_Start"].enabled == tru)player_Object.animation.Play("Player_Wheelie_Stop");
+				if (player_Object.animation["Player_Wheelie_Start"].enabled == true)player_Object.animation.Play("Player_Wheelie_Stop");
 			}	
 			
 		}				

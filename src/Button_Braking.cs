@@ -26,7 +26,6 @@ public class Button_Braking : MonoBehaviour
 	
 	void OnGUI()
 	{		
-		bool tru=true;
 		GUI.depth	= depth;
 		GUI.skin	= guiSkin;
 		
@@ -38,13 +37,13 @@ public class Button_Braking : MonoBehaviour
 		// Landscape
 		if (Screen.width==800||Screen.orientation==ScreenOrientation.LandscapeRight||Screen.orientation==ScreenOrientation.LandscapeRight||Screen.orientation==ScreenOrientation.LandscapeLeft)
 		{
-			if ( GUI.RepeatButton(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),"",style_1) && Controller.canPlay==tru && canAct==tru)
+			if ( GUI.RepeatButton(new Rect(xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),"",style_1) && Controller.canPlay==true && canAct==true)
 			{				
 			}				
 		}
 		// Portrait
 		else
-		if ( GUI.RepeatButton(new Rect(xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait),"",style_1) && Controller.canPlay==tru && canAct==tru)
+		if ( GUI.RepeatButton(new Rect(xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait),"",style_1) && Controller.canPlay==true && canAct==true)
 		{
 		}		
 	}	

@@ -56,9 +56,8 @@ public class Button_Crouch : MonoBehaviour
 	
 	IEnumerator Button()
 	{
-		bool tru=true;
 		
-		if (Controller.canPlay==tru && canAct==tru)
+		if (Controller.canPlay==true && canAct==true)
 		{
 			canAct=false;
 			player.SendMessage("Crouch",SendMessageOptions.DontRequireReceiver);		

@@ -51,10 +51,9 @@ public class Flight_Coins_Emitter_Holder : MonoBehaviour
 // EMITTER
 	public void Emitt ()
 	{
-		bool function = true;
 		
 		// CRASHED	
-		if (!Player_Handle.crashed && Player_Handle.flight == function)
+		if (!Player_Handle.crashed && Player_Handle.flight == true)
 		{	
 			GameObject object_Clone = Instantiate(@object[Random.Range(0,objectQTY)]) as GameObject;
 			object_Clone.transform.position = transform.position;

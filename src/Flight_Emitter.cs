@@ -32,7 +32,6 @@ public class Flight_Emitter : MonoBehaviour
 // UPDATE OBJECT
 	public void Update ()
 	{
-		bool function = true;
 		float z_pos;
 		
 		z_pos = player.transform.position.z + distance;
@@ -64,7 +63,7 @@ public class Flight_Emitter : MonoBehaviour
 		}
 		
 		// AIR
-		if(Player_Handle.flight == function)
+		if(Player_Handle.flight == true)
 		{
 			count_start = count_actual;
 		}		

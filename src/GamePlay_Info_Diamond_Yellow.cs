@@ -72,13 +72,12 @@ public class GamePlay_Info_Diamond_Yellow : MonoBehaviour
 	
 	public void Update ()
 	{
-		bool function = true;
 		
 		diamond_yellow_multi = diamond_yellow*100;
 		
 		text = diamond_yellow.ToString("F0");
 		
-		if(GamePlay_Diamonds.show == function)
+		if(GamePlay_Diamonds.show == true)
 		{
 			if(xPositionPortrait < start_x)
 			{

@@ -52,8 +52,7 @@ public class GamePlay_Info_Distance : MonoBehaviour
 	/************************************/
 	void Update()
 	{
-		bool tru=true;
-		if (Controller.canPlay==tru && Player_Handle.crashed==false)
+		if (Controller.canPlay==true && Player_Handle.crashed==false)
 		{
 			Controller.distance+=Player_Handle.speed_actual/2*Time.deltaTime;
 		}			

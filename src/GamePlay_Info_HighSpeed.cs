@@ -62,9 +62,8 @@ public class GamePlay_Info_HighSpeed : MonoBehaviour
 	/************************************/
 	void Update()
 	{
-		bool tru=true;
 		
-		if (Controller.canPlay==tru && Player_Handle.crashed==false && Player_Handle.speed_actual>30)
+		if (Controller.canPlay==true && Player_Handle.crashed==false && Player_Handle.speed_actual>30)
 		{
 			Controller.highspeed+=Player_Handle.speed_actual*1*Time.deltaTime;
 			// Move Info on Screen

@@ -61,9 +61,8 @@ public class GamePlay_Info_PoliceScape : MonoBehaviour
 	/************************************/
 	void Update()
 	{
-		bool tru=true;
 		
-		if (Controller.canPlay==tru && Player_Handle.crashed==false && Controller.police==tru)
+		if (Controller.canPlay==true && Player_Handle.crashed==false && Controller.police==true)
 		{
 			Controller.policescape+=10*Time.deltaTime;
 			// Move Info on Screen

@@ -67,7 +67,6 @@ public class GamePlay_SpeedUp : MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		bool x = true;
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		float h = Screen.width / native_width;
@@ -75,7 +74,7 @@ public class GamePlay_SpeedUp : MonoBehaviour
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(h, v, 1));
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
 		{
-			if (visible == x)
+			if (visible == true)
 			{
 				if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1))
 				{
@@ -84,7 +83,7 @@ public class GamePlay_SpeedUp : MonoBehaviour
 		}
 		else
 		{
-			if (visible == x)
+			if (visible == true)
 			{
 				if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), string.Empty, style_1))
 				{
@@ -95,11 +94,10 @@ public class GamePlay_SpeedUp : MonoBehaviour
 	
 	public virtual IEnumerator SpeedUp()
 	{
-		bool h = true;
 		while (true)
 		{
 			yield return new WaitForSeconds(0.3f);
-			if (visible == h)
+			if (visible == true)
 			{
 				visible = false;
 			}

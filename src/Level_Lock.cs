@@ -55,7 +55,6 @@ public class Level_Lock : MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		bool x = true;
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		float h = Screen.width / native_width;
@@ -63,7 +62,7 @@ public class Level_Lock : MonoBehaviour
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(h, v, 1));
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
 		{
-			if (buttonActive == x)
+			if (buttonActive == true)
 			{
 				if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1))
 				{
@@ -73,7 +72,7 @@ public class Level_Lock : MonoBehaviour
 		}
 		else
 		{
-			if (buttonActive == x)
+			if (buttonActive == true)
 			{
 				if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), string.Empty, style_1))
 				{

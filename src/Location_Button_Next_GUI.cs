@@ -52,13 +52,12 @@ public class Location_Button_Next_GUI : MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		bool x = true;
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		float h = Screen.width / native_width;
 		float v = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(h, v, 1));
-		if (buttonActive == x)
+		if (buttonActive == true)
 		{
 			if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
 			{

@@ -41,11 +41,10 @@ public class MagnetGUI_Fill : MonoBehaviour
 	
 	public void Update ()
 	{
-		bool function = true;
 		
 		ySizePortrait = ySizePortrait + (0.2f * 20 * Time.deltaTime);
 		
-		if (ySizePortrait > -1 && magnet == function)
+		if (ySizePortrait > -1 && magnet == true)
 		{
 			magnet = false;			
 			
@@ -57,7 +56,7 @@ public class MagnetGUI_Fill : MonoBehaviour
 		
 		// Landscape
 		
-		if (ySizeLandScape > -1 && magnet == function)
+		if (ySizeLandScape > -1 && magnet == true)
 		{
 			magnet = false;			
 			

@@ -52,13 +52,12 @@ public class Magnet_Controller : MonoBehaviour
 // Update
 	public void Update ()
 	{
-		bool function = true;
 		
-		if(Controller.canPlay == function)
+		if(Controller.canPlay == true)
 		{
 			ySizeLandScape = ySizeLandScape + (0.2f * 60 * Time.deltaTime);
 			
-			if (ySizeLandScape > -1 && magnet == function)
+			if (ySizeLandScape > -1 && magnet == true)
 			{
 				Controller.magnet = false;	
 				

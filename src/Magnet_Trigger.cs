@@ -15,9 +15,8 @@ public class Magnet_Trigger : MonoBehaviour
 	// START
 	public void Start ()
 	{
-		bool function = true;
 		
-		if(Controller.magnet == function)
+		if(Controller.magnet == true)
 		{
 			Destroy(this.gameObject);			
 		}

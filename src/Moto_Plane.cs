@@ -8,9 +8,8 @@ public class Moto_Plane : MonoBehaviour
 	// Update
 	public void Update ()
 	{	
-		bool function = true;
 	
-		if(moto == function)
+		if(moto == true)
 		{
 			if(!Player_Handle.landed)
 			{

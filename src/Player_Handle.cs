@@ -314,8 +314,7 @@ public class Player_Handle : MonoBehaviour{
 	}
 	
 	public virtual void  Score_S (){
-		bool canPlay = true;
-		if (Controller.canPlay == canPlay && crashed == false) {
+		if (Controller.canPlay == true && crashed == false) {
 			audio.PlayOneShot(audio_score);			
 			Controller.score += 10 * Controller.times;			
 			GameObject Score_Object =  (GameObject)Instantiate(effect_powerup);			
@@ -329,8 +328,7 @@ public class Player_Handle : MonoBehaviour{
 	}
 	
 	public virtual void  Times (){
-		bool canPlay = true;
-		if (Controller.canPlay == canPlay && crashed == false) {
+		if (Controller.canPlay == true && crashed == false) {
 			audio.PlayOneShot(audio_powerup);
 			PowerUp(); 	
 			Controller.times ++;
@@ -338,8 +336,7 @@ public class Player_Handle : MonoBehaviour{
 	}
 	
 	public virtual IEnumerator  Surpass (){
-		bool canPlay = true;
-		if (Controller.canPlay == canPlay && crashed == false) {
+		if (Controller.canPlay == true && crashed == false) {
 			audio.PlayOneShot(audio_surpass);
 
 			
@@ -367,8 +364,7 @@ public class Player_Handle : MonoBehaviour{
 	}
 	
 	public virtual void  PowerUp (){
-		bool canPlay = true;
-		if (Controller.canPlay == canPlay && crashed == false) {
+		if (Controller.canPlay == true && crashed == false) {
 
 			audio.PlayOneShot(audio_powerup);			
 			GameObject Score_Object =  (GameObject)Instantiate(effect_powerup);			
@@ -382,8 +378,7 @@ public class Player_Handle : MonoBehaviour{
 	}
 	
 	public virtual void  MonsterKill (){
-		bool canPlay = true;
-		if (Controller.canPlay == canPlay && crashed == false) {
+		if (Controller.canPlay == true && crashed == false) {
 
 			audio.PlayOneShot(audio_monsterkill);			
 			GameObject Score_Object =  (GameObject)Instantiate(effect_monsterkill);			
@@ -393,8 +388,7 @@ public class Player_Handle : MonoBehaviour{
 	}
 	
 	public virtual void  Health (){
-		bool canPlay = true;
-		if (Controller.canPlay == canPlay && crashed == false) {
+		if (Controller.canPlay == true && crashed == false) {
 
 			health = 10;			
 			audio.PlayOneShot(audio_powerup);			
@@ -405,8 +399,7 @@ public class Player_Handle : MonoBehaviour{
 	}
 	
 	public virtual void  Lives (){
-		bool canPlay = true;
-		if (Controller.canPlay == canPlay && crashed == false) {
+		if (Controller.canPlay == true && crashed == false) {
 
 			Controller.lives++;			
 			audio.PlayOneShot(audio_powerup);			
@@ -417,8 +410,7 @@ public class Player_Handle : MonoBehaviour{
 	}
 	
 	public virtual IEnumerator  Crash (){
-		bool canPlay = true;
-		if (Controller.canPlay == canPlay && crashed == false) {			
+		if (Controller.canPlay == true && crashed == false) {			
 			crashed = true;
 			player_Object.animation.Stop();
 			player_Object.animation.Play("Player_01_Crash");			

@@ -9,8 +9,7 @@ public class PowerUp_Shield : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-		bool x = true;
-		if(Shield_Controller.shield == x)
+		if(Shield_Controller.shield == true)
 			this.GetComponent<Renderer>().enabled = true;
 		else
 			this.GetComponent<Renderer>().enabled = false;

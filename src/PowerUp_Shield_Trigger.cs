@@ -12,9 +12,8 @@ public class PowerUp_Shield_Trigger : MonoBehaviour
 	// START
 	public void Start ()
 	{
-		bool function = true;
 		
-		if(Shield_Controller.shield == function)
+		if(Shield_Controller.shield == true)
 		{
 			Destroy(this.gameObject);			
 		}

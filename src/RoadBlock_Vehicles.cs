@@ -8,9 +8,8 @@ public class RoadBlock_Vehicles : MonoBehaviour
 	
 	public void Start ()
 	{
-		bool function = true;
 		
-		if(random == function)
+		if(random == true)
 		{
 			speed = Random.Range(2,6);
 		}
@@ -18,9 +17,8 @@ public class RoadBlock_Vehicles : MonoBehaviour
 	
 	public void Update ()
 	{		
-		bool function = true;
 		
-		if(Controller.canPlay == function)
+		if(Controller.canPlay == true)
 		{
 			float z_pos = transform.position.z - (speed * 1 * Time.deltaTime);
 			

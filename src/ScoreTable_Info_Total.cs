@@ -78,9 +78,8 @@ public class ScoreTable_Info_Total : MonoBehaviour {
 		can_count = true;
 	}
 	public virtual void  Update (){
-		bool isdisplay = true;
 		text = textCount.ToString("F0");
-		if (can_count == isdisplay) {
+		if (can_count == true) {
 			if (!(textCount >= Controller.total - 800))
 				textCount = Controller.total - 800;
 			

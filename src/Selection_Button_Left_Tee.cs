@@ -28,7 +28,6 @@ void Start (){
 
 
 void OnGUI () {
-	bool buttonON = true;
 	GUI.depth = depth;
 	GUI.skin = guiSkin;
 
@@ -36,7 +35,7 @@ void OnGUI () {
 	float v = (float)Screen.height/(float)native_height;
 	GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(h, v, 1));
 
-	if(buttonActive == buttonON){
+	if(buttonActive == true){
       	if(Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) {
       		if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), "", style_1)){Button();}
       	} else {

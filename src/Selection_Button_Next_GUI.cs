@@ -24,7 +24,6 @@ public GameObject loading;
 
 
 void OnGUI () {
-	bool buttonON = true;
 	GUI.depth = depth;
 	GUI.skin = guiSkin;
 
@@ -33,9 +32,9 @@ void OnGUI () {
 	GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(h, v, 1));
 	
       	if(Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) {
-      		if(buttonActive == buttonON){if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), "", style_1)){StartCoroutine(Button());}}
+      		if(buttonActive == true){if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), "", style_1)){StartCoroutine(Button());}}
       	} else {
-      		if(buttonActive == buttonON){if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), "", style_1)){StartCoroutine(Button());}}
+      		if(buttonActive == true){if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), "", style_1)){StartCoroutine(Button());}}
       	}
 }
 

@@ -31,7 +31,6 @@ public class Selection_Button_Right_Tee : MonoBehaviour
 	void OnGUI()
 	{
 		
-		bool x = true;
 		
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
@@ -44,7 +43,7 @@ public class Selection_Button_Right_Tee : MonoBehaviour
 		// LandScape
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight )
 		{
-			if (buttonActive == x)
+			if (buttonActive == true)
 			{
 				if (GUI.Button (new Rect (xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),string.Empty, style_1 ))
 				{
@@ -53,7 +52,7 @@ public class Selection_Button_Right_Tee : MonoBehaviour
 			}
 		}	
 		// Portrait
-		else if (buttonActive == x)
+		else if (buttonActive == true)
 		{
 			if (GUI.Button (new Rect (xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait), string.Empty, style_1 ))
 			{

@@ -30,7 +30,6 @@ public class Selection_Tee_Button_Next : MonoBehaviour
 	void OnGUI()
 	{
 		
-		bool x = true;
  
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
@@ -43,7 +42,7 @@ public class Selection_Tee_Button_Next : MonoBehaviour
 		// LandScape
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight )
 		{
-			if (buttonActive == x)
+			if (buttonActive == true)
 			{
 				if (GUI.Button (new Rect (xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),string.Empty, style_1 ))
 				{
@@ -54,7 +53,7 @@ public class Selection_Tee_Button_Next : MonoBehaviour
 		// Portrait
 		else
 		{
-			if (buttonActive == x)
+			if (buttonActive == true)
 			{
 				if (GUI.Button (new Rect (xPositionPortrait,yPositionPortrait,xSizePortrait,ySizePortrait), string.Empty, style_1 ))
 				{

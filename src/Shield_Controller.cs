@@ -46,13 +46,12 @@ public class Shield_Controller : MonoBehaviour
 // Update
 	public void Update ()
 	{
-		bool function = true;
 		
-		if(Controller.canPlay == function)
+		if(Controller.canPlay == true)
 		{
 			ySizePortrait = ySizePortrait + (0.2f * 40 * Time.deltaTime);
 			
-			if (ySizePortrait > -1 && shield == function)
+			if (ySizePortrait > -1 && shield == true)
 			{
 				shield = false;	
 				
