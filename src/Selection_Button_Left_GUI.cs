@@ -31,8 +31,8 @@ void OnGUI () {
 	GUI.depth = depth;
 	GUI.skin = guiSkin;
 
-	float h = (float)Screen.width/(float)native_width;
-	float v = (float)Screen.height/(float)native_height;
+	float h = Screen.width/native_width;
+	float v = Screen.height/native_height;
 	GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(h, v, 1));
 
 	if(buttonActive == true){

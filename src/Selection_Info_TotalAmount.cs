@@ -34,7 +34,7 @@ public class Selection_Info_TotalAmount : MonoBehaviour
 
     public new void OnGUI()
     {
-        text = System.Convert.ToString(Controller.totalAmount.ToString("F0"));
+        text = Controller.totalAmount.ToString("F0");
 
         GUI.depth = depth;
         GUI.skin = guiSkin;

@@ -46,45 +46,45 @@ public class Selection_Tee_Info_Price : MonoBehaviour
         GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(wTest, hTest, 1));
 
         if (Player_Selection_Tee_Texture.tee == 1)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_01_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_01_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 2)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_02_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_02_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 3)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_03_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_03_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 4)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_04_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_04_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 5)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_05_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_05_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 6)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_06_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_06_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 7)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_07_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_07_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 8)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_08_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_08_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 9)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_09_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_09_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 10)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_10_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_10_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 11)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_11_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_11_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 12)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_12_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_12_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 13)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_13_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_13_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 14)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_14_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_14_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 15)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_15_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_15_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 16)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_16_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_16_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 17)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_17_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_17_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 18)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_18_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_18_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 19)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_19_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_19_price.ToString("F0");
         if (Player_Selection_Tee_Texture.tee == 20)
-            text = System.Convert.ToString(Player_Selection_Tee_Texture.tee_20_price.ToString("F0"));
+            text = Player_Selection_Tee_Texture.tee_20_price.ToString("F0");
 
         if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeRight ||
             Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft)

@@ -72,8 +72,8 @@ public class Times_Controller : MonoBehaviour
 	{
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
-		float x = (float)Screen.width / native_width;
-		float y = (float)Screen.height / native_height;
+		float x = Screen.width / native_width;
+		float y = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(x, y, 1));
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
 		{
