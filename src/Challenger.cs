@@ -20,7 +20,7 @@ public class Challenger : MonoBehaviour
 	public float margin = 0.1f;
 	private int SurpassDistance = 1;
 	public float smoothTime = 0.3f;
-	private float yVelocity = 10f;
+	private float xVelocity = 10f;
 	public int health = 20;
 	public bool dead;
 	public GameObject shoot_effect;
@@ -53,22 +53,22 @@ public class Challenger : MonoBehaviour
 		{
 			if (position == 1)
 			{
-				float x = Mathf.SmoothDamp(transform.position.x, position_01, ref yVelocity, smoothTime);
+				float x = Mathf.SmoothDamp(transform.position.x, position_01, ref xVelocity, smoothTime);
 				transform.position = new Vector3(x, transform.position.y, transform.position.z);
 			}
 			if (position == 2)
 			{
-				float x2 = Mathf.SmoothDamp(transform.position.x, position_02, ref yVelocity, smoothTime);
+				float x2 = Mathf.SmoothDamp(transform.position.x, position_02, ref xVelocity, smoothTime);
 				transform.position = new Vector3(x2, transform.position.y, transform.position.z);
 			}
 			if (position == 3)
 			{
-				float x3 = Mathf.SmoothDamp(transform.position.x, position_03, ref yVelocity, smoothTime);
+				float x3 = Mathf.SmoothDamp(transform.position.x, position_03, ref xVelocity, smoothTime);
 				transform.position = new Vector3(x3, transform.position.y, transform.position.z);
 			}
 			if (position == 4)
 			{
-				float x4 = Mathf.SmoothDamp(transform.position.x, position_04, ref yVelocity, smoothTime);
+				float x4 = Mathf.SmoothDamp(transform.position.x, position_04, ref xVelocity, smoothTime);
 				transform.position = new Vector3(x4, transform.position.y, transform.position.z);
 			}
 		}

@@ -11,7 +11,7 @@ public class Coins_Emitter : MonoBehaviour
 	public virtual IEnumerator Start()
 	{
 		yield return new WaitForSeconds(0.1f);
-		GameObject vehicle_Clone = (GameObject)UnityEngine.Object.Instantiate(vehicles[UnityEngine.Random.Range(0, vehiclesQTY)]);
-		vehicle_Clone.transform.position = transform.position;
+		GameObject coin_Clone = (GameObject)UnityEngine.Object.Instantiate(vehicles[UnityEngine.Random.Range(0, vehiclesQTY)]);
+		coin_Clone.transform.position = transform.position;
 	}
 }

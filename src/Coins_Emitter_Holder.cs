@@ -84,18 +84,18 @@ public class Coins_Emitter_Holder : UnityEngine.MonoBehaviour
         {
             // The integer Random.Range excludes its max, so the index runs from 0 to vehiclesQTY -
             // 1, and vehiclesQTY must not exceed the array length.
-            UnityEngine.GameObject v = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(vehicles[UnityEngine.Random.Range(0, vehiclesQTY)]);
+            UnityEngine.GameObject coin = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(vehicles[UnityEngine.Random.Range(0, vehiclesQTY)]);
 
             float newPosition;
             newPosition = transform.position.x;
-            UnityEngine.Vector3 v2 = v.transform.position;
+            UnityEngine.Vector3 v2 = coin.transform.position;
             v2.x = newPosition;
-            v.transform.position = v2;
+            coin.transform.position = v2;
 
             newPosition = transform.position.z + 10;
-            UnityEngine.Vector3 v3 = v.transform.position;
+            UnityEngine.Vector3 v3 = coin.transform.position;
             v3.z = newPosition;
-            v.transform.position = v3;
+            coin.transform.position = v3;
         }
     }
 }

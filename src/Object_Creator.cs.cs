@@ -53,8 +53,8 @@ transform.position = new Vector3(transform.position.x, transform.position.y, Pla
 		float x = transform.position.x;
 		clone.transform.position = new Vector3(x, clone.transform.position.y, clone.transform.position.z);
 
-		float y = transform.position.z;
-		clone.transform.position = new Vector3(clone.transform.position.x, clone.transform.position.y, y);
+		float z = transform.position.z;
+		clone.transform.position = new Vector3(clone.transform.position.x, clone.transform.position.y, z);
 	}
 	
 	}
@@ -79,23 +79,23 @@ IEnumerator PositionX () {
 		if (positionX == 2)
 		{
 
-		var x_ = position02;
-		transform.position = new Vector3(x_, transform.position.y, transform.position.z);
+		var x = position02;
+		transform.position = new Vector3(x, transform.position.y, transform.position.z);
 
 		}
 		if (positionX == 3)
 		{
 
-		var x__ = position03;
-		transform.position = new Vector3(x__, transform.position.y, transform.position.z);
+		var x = position03;
+		transform.position = new Vector3(x, transform.position.y, transform.position.z);
 
 
 		}
 		if (positionX == 4)
 		{
 
-		var x___ = position04;
-		transform.position = new Vector3(x___, transform.position.y, transform.position.z);
+		var x = position04;
+		transform.position = new Vector3(x, transform.position.y, transform.position.z);
 
 		}
 

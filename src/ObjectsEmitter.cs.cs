@@ -31,8 +31,8 @@ if(Player_Handle.crashed == false)
 		float x = transform.position.x;
 		clone.transform.position = new Vector3(x, clone.transform.position.y, clone.transform.position.z);
 
-		float y = transform.position.z;
-		clone.transform.position = new Vector3(clone.transform.position.x, clone.transform.position.y, y);
+		float z = transform.position.z;
+		clone.transform.position = new Vector3(clone.transform.position.x, clone.transform.position.y, z);
 
 	// Restarts Start for the next wait, which reads Interval afresh; Update rerolls Interval every
 	// frame between Interval01 and Interval02.

@@ -35,14 +35,14 @@ public class Player_Handle : MonoBehaviour{
 	public bool acceleration = true;
 	
 	public virtual void  Start (){
-		GameObject Player_Object = (GameObject)Instantiate (player[Player_Selection_Holder.player]);		
-		float posY_Player = transform.position.x;		
-		Vector3 posY_Vector3 = Player_Object.transform.position;		
-		posY_Vector3.x = posY_Player;		
-		Player_Object.transform.position = posY_Vector3;
-		Player_Object.transform.parent = transform;
-		Player_Object.transform.name = "Player_Object";
-		player_Object = Player_Object;
+		GameObject player_Clone = (GameObject)Instantiate (player[Player_Selection_Holder.player]);		
+		float posX_Player = transform.position.x;		
+		Vector3 posX_Vector3 = player_Clone.transform.position;		
+		posX_Vector3.x = posX_Player;		
+		player_Clone.transform.position = posX_Vector3;
+		player_Clone.transform.parent = transform;
+		player_Clone.transform.name = "Player_Object";
+		player_Object = player_Clone;
 		player_shadow = GameObject.Find("player_shadow");
 
 		position_01 = 0.68f;
@@ -104,10 +104,10 @@ public class Player_Handle : MonoBehaviour{
 			transform.position = sideMove;
 			
 			if (!acceleration) {				
-				float forwardMove_Float2 = transform.position.x + Input.GetAxis("Mouse X") * Time.deltaTime * 40;
-				Vector3 forwardMove2 = transform.position;
-				forwardMove2.x = forwardMove_Float2;
-				transform.position = forwardMove2;
+				float sideMove_Float2 = transform.position.x + Input.GetAxis("Mouse X") * Time.deltaTime * 40;
+				Vector3 sideMove2 = transform.position;
+				sideMove2.x = sideMove_Float2;
+				transform.position = sideMove2;
 				float zRot3 = -Input.GetAxis("Mouse X") * 120;
 				zRot2 = Mathf.Lerp(zRot2, zRot3, Time.deltaTime * 5);
 				player_Object.transform.rotation =  Quaternion.Euler(new Vector3(0, -zRot2 , 0));			
@@ -165,27 +165,27 @@ public class Player_Handle : MonoBehaviour{
 				transform.position = forwardMove;
 				
 				if (transform.position.y <12){
-					float forwardMove_Float2 = transform.position.y + 2 * Time.deltaTime;					
-					Vector3 forwardMove2 = transform.position;					
-					forwardMove2.y = forwardMove_Float2;					
-					transform.position = forwardMove2;
+					float heightMove_Float2 = transform.position.y + 2 * Time.deltaTime;					
+					Vector3 heightMove2 = transform.position;					
+					heightMove2.y = heightMove_Float2;					
+					transform.position = heightMove2;
 				}
 				
 				if (transform.position.y >12.2f) {
-					float forwardMove_Float3 = transform.position.y - 2 * Time.deltaTime;					
-					Vector3 forwardMove3 = transform.position;					
-					forwardMove3.y = forwardMove_Float3;					
-					transform.position = forwardMove3;
+					float heightMove_Float3 = transform.position.y - 2 * Time.deltaTime;					
+					Vector3 heightMove3 = transform.position;					
+					heightMove3.y = heightMove_Float3;					
+					transform.position = heightMove3;
 				}
 			}
 			
 			
 			if (flight == false && landed == false)
 				if (transform.position.y >4) {
-					float forwardMove_Float = transform.position.y - 4 * Time.deltaTime;
-					Vector3 forwardMove = transform.position;
-					forwardMove.y = forwardMove_Float;
-					transform.position = forwardMove;				
+					float heightMove_Float = transform.position.y - 4 * Time.deltaTime;
+					Vector3 heightMove = transform.position;
+					heightMove.y = heightMove_Float;
+					transform.position = heightMove;				
 				}
 			
 			
@@ -231,10 +231,10 @@ public class Player_Handle : MonoBehaviour{
 	public virtual void  Effect_Flight (){
 		GameObject Effect_Flight_Object =  (GameObject)Instantiate(effect_flight);		
 		Effect_Flight_Object.transform.position = transform.position;		
-		float posY_Ball = transform.position.z;		
-		Vector3 posY_Vector3 = Effect_Flight_Object.transform.position;		
-		posY_Vector3.z = posY_Ball ;		
-		Effect_Flight_Object.transform.position = posY_Vector3;		
+		float posZ_Ball = transform.position.z;		
+		Vector3 posZ_Vector3 = Effect_Flight_Object.transform.position;		
+		posZ_Vector3.z = posZ_Ball ;		
+		Effect_Flight_Object.transform.position = posZ_Vector3;		
 		Effect_Flight_Object.transform.parent = transform;
 	}
 	
@@ -319,10 +319,10 @@ public class Player_Handle : MonoBehaviour{
 			Controller.score += 10 * Controller.times;			
 			GameObject Score_Object =  (GameObject)Instantiate(effect_powerup);			
 			Score_Object.transform.position = transform.position;			
-			float posY_Score = transform.position.z + 0.6f;			
-			Vector3 posY_Vector3 = Score_Object.transform.position;			
-			posY_Vector3.z = posY_Score ;			
-			Score_Object.transform.position = posY_Vector3;			
+			float posZ_Score = transform.position.z + 0.6f;			
+			Vector3 posZ_Vector3 = Score_Object.transform.position;			
+			posZ_Vector3.z = posZ_Score ;			
+			Score_Object.transform.position = posZ_Vector3;			
 			Score_Object.transform.parent = transform;
 		}
 	}
@@ -369,10 +369,10 @@ public class Player_Handle : MonoBehaviour{
 			audio.PlayOneShot(audio_powerup);			
 			GameObject Score_Object =  (GameObject)Instantiate(effect_powerup);			
 			Score_Object.transform.position = transform.position;			
-			float posY_Score = transform.position.z + 1;			
-			Vector3 posY_Vector3 = Score_Object.transform.position;			
-			posY_Vector3.z = posY_Score ;			
-			Score_Object.transform.position = posY_Vector3;			
+			float posZ_Score = transform.position.z + 1;			
+			Vector3 posZ_Vector3 = Score_Object.transform.position;			
+			posZ_Vector3.z = posZ_Score ;			
+			Score_Object.transform.position = posZ_Vector3;			
 			Score_Object.transform.parent = transform;
 		}
 	}

@@ -8,11 +8,10 @@ public class Player_Selection : MonoBehaviour{
 	public virtual void  Start (){
 		
 		if (Application.loadedLevel == 2) {			
-			Transform Player_Selection_Holder = null;			
-			Player_Selection_Holder = GameObject.Find("player_selection_holder").transform;			
-			transform.parent = Player_Selection_Holder.transform;			
+			Transform holder = GameObject.Find("player_selection_holder").transform;			
+			transform.parent = holder;			
 			Destroy(GameObject.Find("Player_Object_Selection"));			
-			transform.transform.name = "Player_Object_Selection";
+			transform.name = "Player_Object_Selection";
 		}
 	}
 	

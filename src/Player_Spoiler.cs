@@ -24,11 +24,11 @@ public class Player_Spoiler : MonoBehaviour
 	public virtual void SpoilerUpdate()
 	{
 		UnityEngine.Object.Destroy(GameObject.Find("spoiler"));
-		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(spoiler_obj[spoiler - 1]);
-		gameObject.transform.position = transform.position;
-		gameObject.transform.rotation = transform.rotation;
-		gameObject.transform.parent = transform;
-		gameObject.transform.name = "spoiler";
+		GameObject spoilerObject = (GameObject)UnityEngine.Object.Instantiate(spoiler_obj[spoiler - 1]);
+		spoilerObject.transform.position = transform.position;
+		spoilerObject.transform.rotation = transform.rotation;
+		spoilerObject.transform.parent = transform;
+		spoilerObject.transform.name = "spoiler";
 		PlayerPrefs.SetInt("spoiler", spoiler);
 	}
 	

@@ -32,23 +32,23 @@ public class Player_Wheel : MonoBehaviour
 	{
 		if (R == true)
 		{
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(wheel_obj[wheel - 1]);
-			Vector3 localScale = gameObject.transform.localScale;
+			GameObject wheelObject = (GameObject)UnityEngine.Object.Instantiate(wheel_obj[wheel - 1]);
+			Vector3 localScale = wheelObject.transform.localScale;
 			localScale.x = wheel_size;
-			gameObject.transform.localScale = localScale;
-			gameObject.transform.position = transform.position;
-			gameObject.transform.rotation = transform.rotation;
-			gameObject.transform.parent = transform;
+			wheelObject.transform.localScale = localScale;
+			wheelObject.transform.position = transform.position;
+			wheelObject.transform.rotation = transform.rotation;
+			wheelObject.transform.parent = transform;
 		}
 		else
 		{
-			GameObject gameObject2 = (GameObject)UnityEngine.Object.Instantiate(wheel_obj[wheel - 1]);
-			Vector3 localScale2 = gameObject2.transform.localScale;
-			localScale2.x = wheel_size;
-			gameObject2.transform.localScale = localScale2;
-			gameObject2.transform.position = transform.position;
-			gameObject2.transform.rotation = transform.rotation;
-			gameObject2.transform.parent = transform;
+			GameObject wheelObject = (GameObject)UnityEngine.Object.Instantiate(wheel_obj[wheel - 1]);
+			Vector3 localScale = wheelObject.transform.localScale;
+			localScale.x = wheel_size;
+			wheelObject.transform.localScale = localScale;
+			wheelObject.transform.position = transform.position;
+			wheelObject.transform.rotation = transform.rotation;
+			wheelObject.transform.parent = transform;
 		}
 		PlayerPrefs.SetInt("wheel", wheel);
 		PlayerPrefs.SetFloat("wheel_size", wheel_size);

@@ -31,11 +31,11 @@ public class PowerUp_Emitter : UnityEngine.MonoBehaviour
 
         if (UnityEngine.Random.Range(1, 20) < 10)
         {
-            UnityEngine.GameObject v = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(@object[object_number]);
-            v.transform.position = transform.position;
+            UnityEngine.GameObject clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(@object[object_number]);
+            clone.transform.position = transform.position;
 
             // Parenting makes the spawned object move with the emitter.
-            v.transform.parent = transform;
+            clone.transform.parent = transform;
         }
     }
 }

@@ -41,8 +41,8 @@ public class PowerUp_Shield_Trigger : MonoBehaviour
 	{
 		float z_pos = transform.position.z + (24f * 1 * Time.deltaTime);
 		
-		Vector3 follow_player = transform.position;
-		follow_player.z = z_pos;
-		transform.position = follow_player;		
+		Vector3 new_position = transform.position;
+		new_position.z = z_pos;
+		transform.position = new_position;		
 	}	
 }

@@ -88,13 +88,13 @@ public class PowerUps_Emitter : UnityEngine.MonoBehaviour
 
         if (Player_Handle.crashed == false && Player_Handle.speed_actual > 30)
         {
-            UnityEngine.GameObject v = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(powerups[UnityEngine.Random.Range(0, powerupsQTY)]);
+            UnityEngine.GameObject powerUp = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(powerups[UnityEngine.Random.Range(0, powerupsQTY)]);
 
             // Only z is set, so the spawned prefab keeps its own x and y.
             float newPosition = transform.position.z + 10;
-            UnityEngine.Vector3 v2 = v.transform.position;
+            UnityEngine.Vector3 v2 = powerUp.transform.position;
             v2.z = newPosition;
-            v.transform.position = v2;
+            powerUp.transform.position = v2;
         }
     }
 }

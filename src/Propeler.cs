@@ -6,10 +6,10 @@ public class Propeler : MonoBehaviour
 	// UPDATE
 	public void Update ()
 	{
-		int move_H = Random.Range(1,200);
+		int randomAngle = Random.Range(1,200);
 		
 		Vector3 rotate = transform.eulerAngles;
-		rotate.z = move_H;
+		rotate.z = randomAngle;
 		transform.eulerAngles = rotate;
 	}
 }

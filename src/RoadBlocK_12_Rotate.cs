@@ -9,10 +9,10 @@ public class RoadBlocK_12_Rotate : MonoBehaviour
 // Update
 	public void Update () 
 	{			
-		int move_H = Random.Range(1,200);
+		int randomAngle = Random.Range(1,200);
 		
 		Vector3 rotate = transform.eulerAngles;
-		rotate.x = move_H;
+		rotate.x = randomAngle;
 		transform.eulerAngles = rotate;
 	}
 }

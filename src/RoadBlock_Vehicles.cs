@@ -22,9 +22,9 @@ public class RoadBlock_Vehicles : MonoBehaviour
 		{
 			float z_pos = transform.position.z - (speed * 1 * Time.deltaTime);
 			
-			Vector3 follow_player = transform.position;
-			follow_player.z = z_pos;
-			transform.position = follow_player;		
+			Vector3 new_position = transform.position;
+			new_position.z = z_pos;
+			transform.position = new_position;		
 		}
 	}	
 }

@@ -8,9 +8,9 @@ public class RotateWheels : MonoBehaviour
 	{
 		if (Controller.canPlay)
 		{
-			int y = UnityEngine.Random.Range(299, 314);
+			int angleX = UnityEngine.Random.Range(299, 314);
 			Vector3 v = transform.eulerAngles;
-			v.x = y;
+			v.x = angleX;
 			transform.eulerAngles = v;
 		}
 	}

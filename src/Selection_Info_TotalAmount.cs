@@ -42,10 +42,10 @@ public class Selection_Info_TotalAmount : MonoBehaviour
         float currentWidth = Screen.width;
         float currentHeight = Screen.height;
 
-        float wTest = currentWidth / native_width;
-        float hTest = currentHeight / native_height;
+        float widthRatio = currentWidth / native_width;
+        float heightRatio = currentHeight / native_height;
 
-        GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(wTest, hTest, 1));
+        GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(widthRatio, heightRatio, 1));
 
         if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeRight ||
             Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft)

@@ -21,18 +21,17 @@ public class SmoothFollow : MonoBehaviour
 		{
 			return;
 		}
-		float y = target.eulerAngles.y;
-		float y2 = target.position.y + height;
+		float targetAngle = target.eulerAngles.y;
+		float targetHeight = target.position.y + height;
 		float angleYAxis = transform.eulerAngles.y;
 		float yAxis = transform.position.y;
-		angleYAxis = Mathf.LerpAngle(angleYAxis, y, rotationDamping * Time.deltaTime);
-		yAxis = Mathf.Lerp(yAxis, y2, heightDamping * Time.deltaTime);
+		angleYAxis = Mathf.LerpAngle(angleYAxis, targetAngle, rotationDamping * Time.deltaTime);
+		yAxis = Mathf.Lerp(yAxis, targetHeight, heightDamping * Time.deltaTime);
 		Quaternion currentRotation = Quaternion.Euler(0f, angleYAxis, 0f);
 		transform.position = target.position;
 		transform.position -= currentRotation * Vector3.forward * distance;
-		float yAxis2 = yAxis;
 		Vector3 v = transform.position;
-		v.y = yAxis2;
+		v.y = yAxis;
 		transform.position = v;
 		transform.LookAt(target);
 	}

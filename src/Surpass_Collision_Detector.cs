@@ -15,26 +15,26 @@ public class Surpass_Collision_Detector : UnityEngine.MonoBehaviour
         // All three checks must pass, so no points are given before play starts or after a crash.
         if (Controller.canPlay == true && other.tag == "Player" && Player_Handle.crashed == false)
         {
-            UnityEngine.GameObject v = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(score_message_small);
+            UnityEngine.GameObject message = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(score_message_small);
 
             float newPosition;
 
             newPosition = transform.position.x;
-            UnityEngine.Vector3 v2 = v.transform.position;
+            UnityEngine.Vector3 v2 = message.transform.position;
             v2.x = newPosition;
-            v.transform.position = v2;
+            message.transform.position = v2;
 
             newPosition = transform.position.y + 0.4f;
-            UnityEngine.Vector3 v3 = v.transform.position;
+            UnityEngine.Vector3 v3 = message.transform.position;
             v3.y = newPosition;
-            v.transform.position = v3;
+            message.transform.position = v3;
 
             newPosition = transform.position.z;
-            UnityEngine.Vector3 v4 = v.transform.position;
+            UnityEngine.Vector3 v4 = message.transform.position;
             v4.z = newPosition;
-            v.transform.position = v4;
+            message.transform.position = v4;
 
-            v.transform.parent = transform;
+            message.transform.parent = transform;
 
             audio.Play();
             // With Controller.times at 3, one pass adds 300.
