@@ -66,11 +66,8 @@ public class GamePlayController : MonoBehaviour {
 		for(;;){
 			yield return new WaitForSeconds(20.0f);
 			
-			int count = 5;
-			// The integer upper bound is exclusive, so rand is 1 to 5.
-			int rand = UnityEngine.Random.Range(1, count+1);
-			
-			level_number = rand;
+			// The integer upper bound is exclusive, so level_number is 1 to 5.
+			level_number = UnityEngine.Random.Range(1, 6);
 		}
 	}
 

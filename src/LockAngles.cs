@@ -12,11 +12,8 @@ public class LockAngles : MonoBehaviour
 
     void Update()
     {
-        int x_ = 0;
-        transform.eulerAngles = new Vector3 (x_, transform.eulerAngles.y, transform.eulerAngles.z);    
-        int y_ = 0;
-        transform.eulerAngles = new Vector3 (transform.eulerAngles.x, y_, transform.eulerAngles.z);
-        int z_ = 0;
-        transform.eulerAngles = new Vector3 (transform.eulerAngles.x, transform.eulerAngles.y, z_);
+        transform.eulerAngles = new Vector3 (0, transform.eulerAngles.y, transform.eulerAngles.z);    
+        transform.eulerAngles = new Vector3 (transform.eulerAngles.x, 0, transform.eulerAngles.z);
+        transform.eulerAngles = new Vector3 (transform.eulerAngles.x, transform.eulerAngles.y, 0);
     }
 }

@@ -4,11 +4,11 @@ using UnityEngine;
 [Serializable]
 public class Selection_Button_Wheel_Size : MonoBehaviour
 {
-    public new void Start()
+    public void Start()
     {
     }
 
-    public new void Button()
+    public void Button()
     {
         audio.Stop();
         audio.Play();
@@ -31,6 +31,6 @@ public class Selection_Button_Wheel_Size : MonoBehaviour
         }
     }
 
-		        public new void Main(){
+		        public void Main(){
 		}
 }

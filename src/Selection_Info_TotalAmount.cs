@@ -32,7 +32,7 @@ public class Selection_Info_TotalAmount : MonoBehaviour
 
     public string text;
 
-    public new void OnGUI()
+    public void OnGUI()
     {
         text = Controller.totalAmount.ToString("F0");
 
@@ -61,6 +61,6 @@ public class Selection_Info_TotalAmount : MonoBehaviour
         }
     }
 
-		public new void Main(){
+		public void Main(){
 		}
 }

@@ -32,7 +32,7 @@ public class Selection_Tee_Info_Price : MonoBehaviour
 
     public string text;
 
-    public new void OnGUI()
+    public void OnGUI()
     {
         GUI.depth = depth;
         GUI.skin = guiSkin;
@@ -102,6 +102,6 @@ public class Selection_Tee_Info_Price : MonoBehaviour
         }
     }
 
-		public new void Main(){
+		public void Main(){
 		}
 }
