@@ -58,18 +58,18 @@ public class Challenger : MonoBehaviour
 			}
 			if (position == 2)
 			{
-				float x2 = Mathf.SmoothDamp(transform.position.x, position_02, ref xVelocity, smoothTime);
-				transform.position = new Vector3(x2, transform.position.y, transform.position.z);
+				float x = Mathf.SmoothDamp(transform.position.x, position_02, ref xVelocity, smoothTime);
+				transform.position = new Vector3(x, transform.position.y, transform.position.z);
 			}
 			if (position == 3)
 			{
-				float x3 = Mathf.SmoothDamp(transform.position.x, position_03, ref xVelocity, smoothTime);
-				transform.position = new Vector3(x3, transform.position.y, transform.position.z);
+				float x = Mathf.SmoothDamp(transform.position.x, position_03, ref xVelocity, smoothTime);
+				transform.position = new Vector3(x, transform.position.y, transform.position.z);
 			}
 			if (position == 4)
 			{
-				float x4 = Mathf.SmoothDamp(transform.position.x, position_04, ref xVelocity, smoothTime);
-				transform.position = new Vector3(x4, transform.position.y, transform.position.z);
+				float x = Mathf.SmoothDamp(transform.position.x, position_04, ref xVelocity, smoothTime);
+				transform.position = new Vector3(x, transform.position.y, transform.position.z);
 			}
 		}
 		if (health <= 0 && !dead)

@@ -42,26 +42,26 @@ public class Coins_Emitter_Holder : UnityEngine.MonoBehaviour
 
         if (position == 1)
         {
-            float newPosition2 = 0.55f;
-            UnityEngine.Vector3 v2 = transform.position;
-            v2.x = newPosition2;
-            transform.position = v2;
+            float laneX = 0.55f;
+            UnityEngine.Vector3 lanePosition = transform.position;
+            lanePosition.x = laneX;
+            transform.position = lanePosition;
         }
 
         if (position == 2)
         {
-            float newPosition3 = 2.4f;
-            UnityEngine.Vector3 v3 = transform.position;
-            v3.x = newPosition3;
-            transform.position = v3;
+            float laneX = 2.4f;
+            UnityEngine.Vector3 lanePosition = transform.position;
+            lanePosition.x = laneX;
+            transform.position = lanePosition;
         }
 
         if (position == 3)
         {
-            float newPosition4 = 4.11f;
-            UnityEngine.Vector3 v4 = transform.position;
-            v4.x = newPosition4;
-            transform.position = v4;
+            float laneX = 4.11f;
+            UnityEngine.Vector3 lanePosition = transform.position;
+            lanePosition.x = laneX;
+            transform.position = lanePosition;
         }
 
         count_actual = transform.position.z;

@@ -23,10 +23,10 @@ public class Middle_Detector : UnityEngine.MonoBehaviour
             }
             else
             {
-                float newPosition2 = other.transform.position.x - 1 * UnityEngine.Time.deltaTime;
-                UnityEngine.Vector3 v2 = other.transform.position;
-                v2.x = newPosition2;
-                other.transform.position = v2;
+                float newPosition = other.transform.position.x - 1 * UnityEngine.Time.deltaTime;
+                UnityEngine.Vector3 v = other.transform.position;
+                v.x = newPosition;
+                other.transform.position = v;
             }
         }
     }

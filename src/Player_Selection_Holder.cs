@@ -37,7 +37,7 @@ public class Player_Selection_Holder : MonoBehaviour {
 	public float counter;
 	float h;
 	float v;
-	float horozontalSpeed = 2;
+	float horizontalSpeed = 2;
 	float verticalSpeed = 2;
 	
 	public virtual void  Start (){
@@ -113,7 +113,7 @@ public class Player_Selection_Holder : MonoBehaviour {
 				counter = counter + 10 * Time.deltaTime;
 				if(!(counter <= 1)){
 					
-					h = horozontalSpeed*touch.deltaPosition.x;
+					h = horizontalSpeed*touch.deltaPosition.x;
 					
 					transform.Rotate(0,-h,0, Space.World);
 					

@@ -45,27 +45,27 @@ public class PowerUps_Emitter : UnityEngine.MonoBehaviour
 
         if (position == 1)
         {
-            float newPosition2 = -0.26f;
-            UnityEngine.Vector3 v2 = transform.position;
-            v2.x = newPosition2;
-            transform.position = v2;
+            float laneX = -0.26f;
+            UnityEngine.Vector3 lanePosition = transform.position;
+            lanePosition.x = laneX;
+            transform.position = lanePosition;
         }
 
 
         if (position == 2)
         {
-            float newPosition3 = 1.47f;
-            UnityEngine.Vector3 v3 = transform.position;
-            v3.x = newPosition3;
-            transform.position = v3;
+            float laneX = 1.47f;
+            UnityEngine.Vector3 lanePosition = transform.position;
+            lanePosition.x = laneX;
+            transform.position = lanePosition;
         }
 
         if (position == 3)
         {
-            float newPosition4 = 3.18f;
-            UnityEngine.Vector3 v4 = transform.position;
-            v4.x = newPosition4;
-            transform.position = v4;
+            float laneX = 3.18f;
+            UnityEngine.Vector3 lanePosition = transform.position;
+            lanePosition.x = laneX;
+            transform.position = lanePosition;
         }
 
 
