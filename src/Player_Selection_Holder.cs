@@ -28,7 +28,7 @@ public class Player_Selection_Holder : MonoBehaviour {
 	static public int player_18; static public float player_18_price = 60000;
 	static public int player_19; static public float player_19_price = 62000;
 	static public int player_20; static public float player_20_price = 66000;
-	static public int player_21; static public float player_21_price =70000;
+	static public int player_21; static public float player_21_price = 70000;
 	static public int player_22; static public float player_22_price = 80000;
 	static public float player_01_price = 10000;
 	
